@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// Wraps SetActive for UI events; ColliderChange flips the BoxCollider2D on this object, not on
+/// obj.
+/// </summary>
+public class objectON : MonoBehaviour
+{
+
+    // ゲームオブジェクト格納
+    public GameObject obj;
+    private int i;
+
+    public void ON()
+    {
+        obj.SetActive(true);
+    }
+    public void OFF()
+    {
+        obj.SetActive(false);
+    }
+    public void ColliderChange()
+    {
+        // i starts at zero, so the first call enables the collider and the second disables it.
+        if (i == 0)
+        {
+            GetComponent<BoxCollider2D>().enabled = true;
+            i = 1;
+        }
+        else
+        {
+            GetComponent<BoxCollider2D>().enabled = false;
+            i = 0;
+        }
+    }
+}
