@@ -197,10 +197,11 @@ public class Autostartload : MonoBehaviour {
         objWall.SendMessage("change", Wall);
         objCenter.SendMessage("change", Center);
 
-        // Left and right parts share one Load message, and only the left value is sent. Backhair,
-        // knee, Rightarm, Righteye, Rightfoot and Center get no Load call here.
+        // Left and right parts share one Load message, and only the left value is sent. Knee,
+        // Rightarm, Righteye, Rightfoot and Center get no Load call here.
         DressUpCanvas.SendMessage("LoadAccessorie", Accessorie);
         DressUpCanvas.SendMessage("LoadAccessorie2", Accessorie2);
+        DressUpCanvas.SendMessage("LoadBackhair", Backhair);
         DressUpCanvas.SendMessage("LoadBangs", Bangs);
         DressUpCanvas.SendMessage("LoadBangsline", Bangsline);
         DressUpCanvas.SendMessage("LoadBody", Body);

@@ -101,6 +101,17 @@ public class LoadAsync : MonoBehaviour
 
     }
     /// <summary>
+    /// タイトルの終了処理。壁で覆われたタイトルの表示物を片付ける
+    /// </summary>
+    private void End()
+    {
+        Destroy(TextObject);
+        Destroy(TextObj);
+        Destroy(LoadWall.gameObject);
+        Destroy(gameObject);
+    }
+
+    /// <summary>
     /// 壁画像の透明度処理
     /// </summary>
     /// <param name="alpha">透明度に使う数値（0〜1）</param>
