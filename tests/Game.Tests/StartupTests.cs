@@ -30,17 +30,39 @@ public class StartupTests : World
     }
 
     [Fact]
-    public void J4_TheSavedOutfitReachesThePartObjectsAndTheMarkers()
+    public void J4_AnOutfitChosenThroughTypeChangeIsShownOnTheNextStartAndTheMarkersFollowIt()
     {
         Launch();
-        PlayerPrefs.SetString("BodyAuto", "Body02Pink");
+        var parts = GameObject.Find("Tiyoko").transform;
+        var canvas = Object.FindObjectOfType<Autostartload>().DressUpCanvas;
+        GameObject card = null;
+        EngineHost.Build(() =>
+        {
+            Camera.main.gameObject.AddComponent<UnityStandardAssets.ImageEffects.MotionBlur>();
+            canvas.SetActive(true);
+            canvas.GetComponent<SelectionMove>().ObjPrefabs = new GameObject[0];
+            var item = new GameObject("Card").AddComponent<TypeChange>();
+            item.Parts = "Bangs";
+            item.Type = "Bangs03";
+            item.Color = new[] { "Brown" };
+            item.Bangs = parts.Find("Bangs").gameObject;
+            item.Backhair = parts.Find("Backhair").gameObject;
+            item.objmaincamera = Camera.main.gameObject;
+            item.DressUpCanvas = canvas;
+            item.ShinyStar = new GameObject("ShinyStar");
+            card = item.gameObject;
+        });
+        card.SendMessage("Partschange");
+        EngineHost.Frames(15);
         Restart();
         Launch();
-        var body = GameObject.Find("Tiyoko").transform.Find("Body").GetComponent<SVGImporter.SVGRenderer>();
-        Assert.Equal("SVG/BodyBody02Pink", body.vectorGraphics.name);
-        var canvas = Object.FindObjectOfType<Autostartload>().DressUpCanvas;
+        parts = GameObject.Find("Tiyoko").transform;
+        Assert.Equal("SVG/BangsBangs03Brown", parts.Find("Bangs").GetComponent<SVGImporter.SVGRenderer>().vectorGraphics.name);
+        Assert.Equal("SVG/BackhairBangs03Brown", parts.Find("Backhair").GetComponent<SVGImporter.SVGRenderer>().vectorGraphics.name);
+        canvas = Object.FindObjectOfType<Autostartload>().DressUpCanvas;
         Assert.False(canvas.activeSelf);
-        Assert.Equal("Body02Pink", canvas.GetComponent<SelectionMove>().BodyType);
+        Assert.Equal("Bangs03Brown", canvas.GetComponent<SelectionMove>().BangsType);
+        Assert.Equal("Bangs03Brown", canvas.GetComponent<SelectionMove>().BackhairType);
         NoErrors();
     }
 }
