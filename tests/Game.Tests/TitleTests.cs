@@ -1,3 +1,4 @@
+using System.Linq;
 using SVGImporter;
 using UnityEngine;
 using Xunit;
@@ -49,20 +50,13 @@ public class TitleTests : World
         NoErrors();
     }
 
-    static readonly string[] Parts =
-    {
-        "Accessorie", "Accessorie2", "Backhair", "Bangs", "Bangsline", "Body", "Face", "Leftarm", "Lefteye",
-        "Leftfoot", "Leftknee", "Leftshoulder", "Leftitem", "Mouse", "Nose", "Rightarm", "Righteye", "Rightfoot",
-        "Rightknee", "Rightshoulder", "Rightitem", "BackAccessorie", "Center"
-    };
-
     /// <summary>A title chick as the scene holds it: Randam over its part objects, each pool one item.</summary>
     static Randam Chick(string name, GameObject camera)
     {
         var randam = new GameObject(name).AddComponent<Randam>();
         randam.TitleTiyoko = true;
         randam.objmaincamera = camera;
-        foreach (var part in Parts)
+        foreach (var part in StartupScene.Parts.Where(p => p != "Wall"))
         {
             var obj = new GameObject(part, typeof(SVGRenderer), typeof(changeWorkSave));
             obj.transform.SetParent(randam.transform);
