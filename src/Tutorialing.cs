@@ -2146,9 +2146,8 @@ public class Tutorialing : MonoBehaviour
         StartCoroutine(TutorialtypeMYTiyoko());
     }
     /// <summary>
-    /// Event greeting: the character is taken out of normal control, then the popup opens. Control
-    /// is not handed back here with Cantrue; the chained update greeting, when it runs, does that
-    /// at its end.
+    /// Event greeting: the character is taken out of normal control, handed back with Cantrue and
+    /// boolchange, then the popup opens.
     /// </summary>
     IEnumerator TutorialtypeMYTiyoko()
     {
@@ -2173,6 +2172,10 @@ public class Tutorialing : MonoBehaviour
 
             //ちよこを動かしてからチュートリアルをスタート
             yield return new WaitForSeconds(1f);
+
+            //現実に戻す
+            objTiyoko.SendMessage("Cantrue");
+            objTiyoko.SendMessage("boolchange");
 
             //キャラ以外のタッチ解除
             this.gameObject.GetComponent<BoxCollider2D>().enabled = false;
