@@ -9,10 +9,16 @@ public class ScreensTests : World
     static Vector2 At(GameObject go) => go.GetComponent<RectTransform>().anchoredPosition;
 
     [Fact]
-    public void J16_GOStampAndStampToTitleSwitchTheCanvasesAndToGameChangeLoadsTheClawGame()
+    public void J16_ScreensSwitchTheThemeImageChangesAndTheClawGameLoadsAndReloadsAfterAnAd()
     {
         ChangeView view = null;
-        EngineHost.RegisterScene("UFO", () => Go("GameMaster"));
+        int loads = 0;
+        EngineHost.RegisterScene("UFO", () =>
+        {
+            loads++;
+            Go("GameMaster", typeof(GameOperation)).AddComponent<SceneLoad>().SceneName = "UFO";
+        });
+        EngineHost.RegisterAsset("AccessorieMint", new Texture2D(4, 4));
         EngineHost.Build(() =>
         {
             view = Go("ChangeView").AddComponent<ChangeView>();
@@ -56,10 +62,23 @@ public class ScreensTests : World
         Assert.Equal(new Vector2(-40, 560), At(view.CreditButton));
         Assert.False(view.PanelON);
 
+        var theme = Go("Theme", typeof(UnityEngine.UI.Image)).AddComponent<changeAccessorieSave>();
+        theme.activityIndicator = Go("activityIndicator", typeof(ActivityIndicator));
+        theme.Mintchange();
+        Assert.Equal(4, theme.GetComponent<UnityEngine.UI.Image>().sprite.texture.width);
+        Assert.False(Handheld.indicatorShown);
+
         view.ToGameChange();
+        Assert.True(view.Tutorial.GetComponent<BoxCollider2D>().enabled);
         EngineHost.Frame();
         Assert.Equal("UFO", SceneManager.GetActiveScene().name);
-        Assert.NotNull(GameObject.Find("GameMaster"));
+        Assert.Equal(1, loads);
+        // A stage-change ad that is watched to the end reloads the claw game.
+        UnityEngine.Advertisements.Advertisement.SetReady("rewardedVideo", UnityEngine.Advertisements.ShowResult.Finished);
+        Object.FindObjectOfType<GameOperation>().StageChangeShowRewardedAd();
+        EngineHost.Frame();
+        Assert.Equal(2, loads);
+        Assert.Equal(1, PlayerPrefs.GetInt("StageChange"));
         NoErrors();
     }
 
