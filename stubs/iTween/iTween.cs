@@ -158,7 +158,7 @@ public class iTween : MonoBehaviour
         {
             case "value":
                 float v = p >= 1 ? toValue : fromValue + (toValue - fromValue) * e;
-                if (onupdate != null) gameObject.SendMessage(onupdate, v);
+                if (onupdate != null) gameObject.SendMessage(onupdate, v, SendMessageOptions.DontRequireReceiver);
                 return;
             case "punchscale":
                 var amount = Target(Vector3.zero, "amount");
