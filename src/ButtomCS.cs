@@ -49,6 +49,15 @@ public class ButtomCS : MonoBehaviour {
         ON = false;
     }
 
+    /// <summary>
+    /// Switches an extra chick's picker button back on when StampManagement takes that chick off
+    /// the canvas.
+    /// </summary>
+    public void ToglleON()
+    {
+        ON = true;
+    }
+
     void Change()
     {
         if(ON == false)
