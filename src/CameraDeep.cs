@@ -25,19 +25,18 @@ public class CameraDeep : MonoBehaviour
     /// <returns></returns>
     IEnumerator WidesizeCoroutine()
     {
-        // Adds 1, 2, 3 and so on each frame. The size grows from Widesize and never comes back
-        // down to Nomalsize.
+        // Takes 1 off each frame, from Widesize down towards Nomalsize, then ends on Nomalsize.
         for (float i = 1; i < Widesize - Nomalsize; i++)
         {
-            // The double assignment just adds i once.
-            _camera.orthographicSize = _camera.orthographicSize += i;
+            _camera.orthographicSize = Widesize - i;
             yield return null;
         }
+        CameraNomal();
     }
 
 
     /// <summary>
-    /// カメラを標準サイズに戻す処理 現在未使用
+    /// カメラを標準サイズに戻す処理
     /// </summary>
     private void CameraNomal()
     {

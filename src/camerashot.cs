@@ -25,17 +25,17 @@ public class camerashot : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Remaining time is reduced once, before the loop, so alpha stays fixed during the fade. With
-	/// fadeTime 1 and a frame of 0.016, alpha is 0.984. It is reset only in Start, so each later
-	/// call starts lower.
+	/// Remaining time starts again from fadeTime on each call and is reduced every frame of the
+	/// fade; the last frame sets the curve's end value.
 	/// </summary>
 	private IEnumerator camerashotn () 
 	{
-		currentRemainTime -= Time.deltaTime;          // 残り時間から1フレーム分の時間を減らす。
+		currentRemainTime = fadeTime;
 
 		float startTime = Time.time;
 		while(Time.time - startTime < duration) 
 		{
+			currentRemainTime -= Time.deltaTime;          // 残り時間から1フレーム分の時間を減らす。
 			float alpha = currentRemainTime / fadeTime;
 
 			Color color = spRenderer.color;
@@ -48,5 +48,8 @@ public class camerashot : MonoBehaviour
 
 			yield return 0;
 		}
+		Color last = spRenderer.color;
+		last.a = (currentRemainTime / fadeTime) * (1 - animCurve.Evaluate(1));
+		spRenderer.color = last;
 	}
 }

@@ -18,7 +18,8 @@ public static class CaptureScreenAndroid
     {
         yield return new WaitForEndOfFrame();
         Directory.CreateDirectory(Folder);
-        LastPath = Path.Combine(Folder, "Screenshot_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".png");
-        ScreenCapture.CaptureScreenshot(LastPath);
+        var name = "Screenshot_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".png";
+        LastPath = Path.Combine(Folder, name);
+        ScreenCapture.CaptureScreenshot("Pictures/" + name);
     }
 }

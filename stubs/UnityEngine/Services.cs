@@ -140,10 +140,11 @@ namespace UnityEngine
 
     public static class ScreenCapture
     {
-        /// <summary>No renderer: writes a blank PNG of the screen's size to the path.</summary>
+        /// <summary>No renderer: writes a blank PNG of the screen's size. As on a phone, the file
+        /// name is taken from the persistent data folder ("/../x.png" is one folder above it).</summary>
         public static void CaptureScreenshot(string path)
         {
-            var full = Path.IsPathRooted(path) ? path : Path.Combine(Application.persistentDataPath, path);
+            var full = Path.GetFullPath(Application.persistentDataPath + "/" + path);
             Directory.CreateDirectory(Path.GetDirectoryName(full));
             File.WriteAllBytes(full, new Texture2D(Screen.width, Screen.height).EncodeToPNG());
         }
