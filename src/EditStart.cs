@@ -173,7 +173,7 @@ public class EditStart : MonoBehaviour
         {
 
             // Each branch reassigns the Pre value it tested, so the selection is kept across the
-            // toggle. Only the icon, Editcheck and the tween target differ from branch to branch.
+            // toggle. Only the handles, Touchrange and the tween target differ between branches.
             if (Pre == 0)
             {
                 Form.GetComponent<CircleCollider2D>().enabled = true;
@@ -192,8 +192,8 @@ public class EditStart : MonoBehaviour
                 RightfootIK.GetComponent<SVGImporter.SVGRenderer>().enabled = true;
                 LeftfootIK.GetComponent<SVGImporter.SVGRenderer>().enabled = true;
 
-                // These two messages go to the main character's objects even when a copy is
-                // selected, because Touchrange and objtiyoko are the main character's fields.
+                // Each branch clears the selected character's own Touchrange; "checke0" goes to
+                // objtiyoko whichever character is selected.
                 Touchrange.SendMessage("Touchrangefalse");
                 objtiyoko.SendMessage("checke0");
 
@@ -225,7 +225,7 @@ public class EditStart : MonoBehaviour
                 Pre1RightfootIK.GetComponent<SVGImporter.SVGRenderer>().enabled = true;
                 Pre1LeftfootIK.GetComponent<SVGImporter.SVGRenderer>().enabled = true;
 
-                Touchrange.SendMessage("Touchrangefalse");
+                Pre1Touchrange.SendMessage("Touchrangefalse");
                 objtiyoko.SendMessage("checke0");
                 EditButton.GetComponent<SVGImporter.SVGRenderer>().vectorGraphics = Resources.Load<SVGImporter.SVGAsset>("UI/UI Icon/EditMOVE");
                 Editcheck.SetActive(false);
@@ -251,7 +251,7 @@ public class EditStart : MonoBehaviour
                 Pre2RightfootIK.GetComponent<SVGImporter.SVGRenderer>().enabled = true;
                 Pre2LeftfootIK.GetComponent<SVGImporter.SVGRenderer>().enabled = true;
 
-                Touchrange.SendMessage("Touchrangefalse");
+                Pre2Touchrange.SendMessage("Touchrangefalse");
                 objtiyoko.SendMessage("checke0");
                 EditButton.GetComponent<SVGImporter.SVGRenderer>().vectorGraphics = Resources.Load<SVGImporter.SVGAsset>("UI/UI Icon/EditMOVE");
                 Editcheck.SetActive(false);
@@ -277,7 +277,7 @@ public class EditStart : MonoBehaviour
                 Pre3RightfootIK.GetComponent<SVGImporter.SVGRenderer>().enabled = true;
                 Pre3LeftfootIK.GetComponent<SVGImporter.SVGRenderer>().enabled = true;
 
-                Touchrange.SendMessage("Touchrangefalse");
+                Pre3Touchrange.SendMessage("Touchrangefalse");
                 objtiyoko.SendMessage("checke0");
                 EditButton.GetComponent<SVGImporter.SVGRenderer>().vectorGraphics = Resources.Load<SVGImporter.SVGAsset>("UI/UI Icon/EditMOVE");
                 Editcheck.SetActive(false);

@@ -607,4 +607,30 @@ public void StampZoomout()
 	    }
 }
 
+// The names tiyokoTransform and AcsTransform send: the Stamp buttons' steps on the current target.
+public void ScaleUp()
+{
+	StampZoomin();
+}
+
+public void ScaleDown()
+{
+	StampZoomout();
+}
+
+public void ScaleRRoll()
+{
+	StampRrall();
+}
+
+public void ScaleLRoll()
+{
+	StampLrall();
+}
+
+public void ScaleReset()
+{
+	StampReset();
+}
+
 }
