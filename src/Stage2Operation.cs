@@ -249,9 +249,9 @@ public class Stage2Operation : MonoBehaviour
         iTween.MoveTo(LeftBall, iTween.Hash("x", -250, "time", 2, "easetype", "linear", "isLocal", true)); //移動
         iTween.ScaleTo(RightFoot, iTween.Hash("y", 1.9f, "time", 2, "easetype", "linear"));
         iTween.ScaleTo(LeftFoot, iTween.Hash("y", 1.9f, "time", 2, "easetype", "linear"));
-        // Waits until the saucer passes x = -13 or until TweenKill sets Stop. Stop is cleared
+        // Waits until the saucer reaches x = -13 or until TweenKill sets Stop. Stop is cleared
         // after the loop so the next run of Brake starts fresh.
-        while (UFO.transform.localPosition.x >= -13.0f)
+        while (UFO.transform.localPosition.x > -13.0f)
         {
             yield return 0;
             if(Stop == true)

@@ -57,7 +57,7 @@ namespace UnityEngine
 
         internal static void Clear()
         {
-            foreach (var g in scene) g.destroyed = true;
+            foreach (var g in scene) { g.destroyed = true; foreach (var c in g.components) c.destroyed = true; }
             scene.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear(); frameHooks.Clear();
             frame = 0;
         }

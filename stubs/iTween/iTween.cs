@@ -3,7 +3,7 @@
 // Keys: x, y, z, position, scale, time, speed, delay, easetype/easeType (a name or the enum),
 // isLocal, from, to, onupdate. A tween runs on its object as a component over the engine's time,
 // reaches its exact end value on its last frame, and a new tween of the same kind on the same
-// object replaces the running one.
+// object replaces the running one when it begins (after its delay), as iTween does.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -58,8 +58,6 @@ public class iTween : MonoBehaviour
     static void Launch(GameObject target, string kind, Hashtable args)
     {
         if (target == null) return;
-        foreach (var old in target.GetComponents<iTween>())
-            if (old.kind == kind) { old.finished = true; DestroyImmediate(old); }
         var t = target.AddComponent<iTween>();
         t.kind = kind;
         t.args = args;
@@ -118,6 +116,8 @@ public class iTween : MonoBehaviour
     void Begin()
     {
         began = true;
+        foreach (var old in GetComponents<iTween>())
+            if (old != this && old.kind == kind && old.began) { old.finished = true; DestroyImmediate(old); }
         if (kind == "value") { fromValue = F(args["from"]); toValue = F(args["to"]); return; }
         var now = Current;
         switch (kind)
