@@ -44,10 +44,10 @@ public class Click2 : MonoBehaviour
                 ClickObj.transform.position = Camera.main.ScreenToWorldPoint(_tmpMyPos);
             }    
 
-       		// This tests the world point under screen pixel (0,0), not the click. Each other
-       		// collider there takes the saved position and hands its own on. With A clicked at p
-       		// and B at q, C at r: B goes to p, C to q, and A lands at r on release.
-       		Collider2D[] _gmtmpObj = Physics2D.OverlapPointAll(Camera.main.ScreenToWorldPoint(new Vector2(0,0)));
+       		// Each other collider under the click takes the saved position and hands its own on.
+       		// With A clicked at p and B at q, C at r under it: B goes to p, C to q, and A lands at
+       		// r on release.
+       		Collider2D[] _gmtmpObj = Physics2D.OverlapPointAll(Camera.main.ScreenToWorldPoint(_tmpMyPos));
 			if (_gmtmpObj.Length > 1)
 			{
 

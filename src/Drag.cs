@@ -45,7 +45,7 @@ public class Drag : MonoBehaviour
 		// touching a "Non" object.
 		if (c.gameObject.tag == "Non" && Input.GetMouseButtonUp(0))  //ゴミ箱とのあたり判定を取りクリックを離した時
 		{
-			transform.position = new Vector2(0f, 0f);   //オブジェクトを元の座標に戻す
+			transform.position = basePoint;   //オブジェクトを元の座標に戻す
 		}
 	}
 		

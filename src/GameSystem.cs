@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// On release, this object moves to the origin and every other collider at the screen's bottom-left
-/// corner is pushed to y -25.
+/// On release, this object moves to the origin and every other collider there is pushed to y -25.
 /// </summary>
 public class GameSystem : MonoBehaviour
 {
@@ -20,8 +19,7 @@ public class GameSystem : MonoBehaviour
     private void OnMouseUp()
     {
         transform.position = new Vector2(0, 0);
-        // Screen point (0,0) is the bottom-left corner, not this object's position.
-        Collider2D[] hit = Physics2D.OverlapPointAll(Camera.main.ScreenToWorldPoint(new Vector2(0, 0)));
+        Collider2D[] hit = Physics2D.OverlapPointAll(transform.position);
 
         foreach (Collider2D collider in hit)
         {
