@@ -1063,6 +1063,12 @@ public class Partsselect : MonoBehaviour
         }
     }
 
+    // Unrock sends each new item's text with Cancellation; a part's card shows no text, so only
+    // the sticker one (AddStamp) keeps it.
+    public void CancellationText(string NewTypeText)
+    {
+    }
+
     /// <summary>
     /// This points ADDColored at the ADDColorNN array for extra item i, with no copy made. Indexes
     /// outside 0 to 40 leave it unchanged.
