@@ -44,6 +44,14 @@ public class ButtomCS : MonoBehaviour {
         ON = true;
     }
 
+    /// <summary>
+    /// Stampchange's name for ONchange, sent to a slot icon when its slot is taken.
+    /// </summary>
+    public void Onchange()
+    {
+        ONchange();
+    }
+
     public void OFFchange()
     {
         ON = false;

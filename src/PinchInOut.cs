@@ -176,6 +176,25 @@ if(this.gameObject == tiyoko)
 
 }
 
+/// <summary>
+/// Stampchange drags a slot's sticker in from its icon: these stand for the pointer events the
+/// sticker's own collider did not get.
+/// </summary>
+void OutsideOnMouseDown()
+{
+	OnMouseDown();
+}
+
+void OutsideOnMouseDrag()
+{
+	transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f));
+}
+
+void OutsideOnMouseUp()
+{
+	OnMouseUp();
+}
+
 void Update()
 {
 
@@ -506,6 +525,15 @@ public void Iinitialrallset()
         position.x = -200;
         position.y = -200;
         transform.position = position;
+	}
+
+	/// <summary>
+	/// Stampchange resets a slot's sticker when its kind changes: it waits out of view until it is
+	/// dragged in.
+	/// </summary>
+	void reset(string type)
+	{
+	positionreset();
 	}
 
 		void scalechangereset()

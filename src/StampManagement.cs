@@ -456,6 +456,7 @@ public class StampManagement : MonoBehaviour {
 		// ColorDown calls are made in TiyokoPrefab.
 		Tiyoko1Button.SendMessage("ToglleON");
 		Tiyokoparent1.transform.Find("Accessorie").gameObject.SendMessage ("ColorUp");
+		Tiyokoparent1.transform.Find("Accessorie2").gameObject.SendMessage ("ColorUp");
 		Tiyokoparent1.transform.Find("BackAccessorie").gameObject.SendMessage ("ColorUp");
 		Tiyokoparent1.transform.Find("Backhair").gameObject.SendMessage ("ColorUp");
 		Tiyokoparent1.transform.Find("Bangs").gameObject.SendMessage ("ColorUp");
@@ -491,6 +492,7 @@ public class StampManagement : MonoBehaviour {
 		Pretiyoko2Act = false;
 		Tiyoko2Button.SendMessage("ToglleON");
 		Tiyokoparent2.transform.Find("Accessorie").gameObject.SendMessage ("ColorUp");
+		Tiyokoparent2.transform.Find("Accessorie2").gameObject.SendMessage ("ColorUp");
 		Tiyokoparent2.transform.Find("BackAccessorie").gameObject.SendMessage ("ColorUp");
 		Tiyokoparent2.transform.Find("Backhair").gameObject.SendMessage ("ColorUp");
 		Tiyokoparent2.transform.Find("Bangs").gameObject.SendMessage ("ColorUp");
@@ -526,6 +528,7 @@ public class StampManagement : MonoBehaviour {
 		Pretiyoko3Act = false;
 		Tiyoko3Button.SendMessage("ToglleON");
 		Tiyokoparent3.transform.Find("Accessorie").gameObject.SendMessage ("ColorUp");
+		Tiyokoparent3.transform.Find("Accessorie2").gameObject.SendMessage ("ColorUp");
 		Tiyokoparent3.transform.Find("BackAccessorie").gameObject.SendMessage ("ColorUp");
 		Tiyokoparent3.transform.Find("Backhair").gameObject.SendMessage ("ColorUp");
 		Tiyokoparent3.transform.Find("Bangs").gameObject.SendMessage ("ColorUp");
@@ -802,13 +805,13 @@ public class StampManagement : MonoBehaviour {
 	public void LayerUp () {
 		if (MyNumber == -1) {
 			// Two characters next to each other swap 15 for 15.
-			if (Pretiyoko1number == Tiyokonumber-15){
+			if (Pretiyoko1Act == true && Pretiyoko1number == Tiyokonumber-15){
 				Tiyokonumber = Tiyokonumber-15;
 				Pretiyoko1number = Pretiyoko1number+15;
-			} else if (Pretiyoko2number == Tiyokonumber-15){
+			} else if (Pretiyoko2Act == true && Pretiyoko2number == Tiyokonumber-15){
 				Tiyokonumber = Tiyokonumber-15;
 				Pretiyoko2number = Pretiyoko2number+15;
-			} else if (Pretiyoko3.activeInHierarchy == true && Pretiyoko3number == Tiyokonumber-15){
+			} else if (Pretiyoko3Act == true && Pretiyoko3.activeInHierarchy == true && Pretiyoko3number == Tiyokonumber-15){
 				Tiyokonumber = Tiyokonumber-15;
 				Pretiyoko3number = Pretiyoko3number+15;
 			} else {
@@ -832,10 +835,10 @@ public class StampManagement : MonoBehaviour {
 			if (Tiyokonumber == Pretiyoko1number-15){
 				Pretiyoko1number = Pretiyoko1number-15;
 				Tiyokonumber = Tiyokonumber+15;	
-			} else if (Pretiyoko2number == Pretiyoko1number-15){
+			} else if (Pretiyoko2Act == true && Pretiyoko2number == Pretiyoko1number-15){
 				Pretiyoko1number = Pretiyoko1number-15;
 				Pretiyoko2number = Pretiyoko2number+15;
-			} else if (Pretiyoko3number == Pretiyoko1number-15){
+			} else if (Pretiyoko3Act == true && Pretiyoko3number == Pretiyoko1number-15){
 				Pretiyoko1number = Pretiyoko1number-15;
 				Pretiyoko3number = Pretiyoko3number+15;
 			} else{
@@ -855,10 +858,10 @@ public class StampManagement : MonoBehaviour {
 			if (Tiyokonumber == Pretiyoko2number-15){
 				Pretiyoko2number = Pretiyoko2number-15;
 				Tiyokonumber = Tiyokonumber+15;
-			} else if (Pretiyoko1number == Pretiyoko2number-15){
+			} else if (Pretiyoko1Act == true && Pretiyoko1number == Pretiyoko2number-15){
 				Pretiyoko2number = Pretiyoko2number-15;
 				Pretiyoko1number = Pretiyoko1number+15;
-			} else if (Pretiyoko3number == Pretiyoko2number-15){
+			} else if (Pretiyoko3Act == true && Pretiyoko3number == Pretiyoko2number-15){
 				Pretiyoko2number = Pretiyoko2number-15;
 				Pretiyoko3number = Pretiyoko3number+15;
 			} else{
@@ -878,10 +881,10 @@ public class StampManagement : MonoBehaviour {
 			if (Tiyokonumber == Pretiyoko3number-15){
 				Pretiyoko3number = Pretiyoko3number-15;
 				Tiyokonumber = Tiyokonumber+15;
-			} else if (Pretiyoko1number == Pretiyoko3number-15){
+			} else if (Pretiyoko1Act == true && Pretiyoko1number == Pretiyoko3number-15){
 				Pretiyoko3number = Pretiyoko3number-15;
 				Pretiyoko1number = Pretiyoko1number+15;
-			} else if (Pretiyoko2number == Pretiyoko3number-15){
+			} else if (Pretiyoko2Act == true && Pretiyoko2number == Pretiyoko3number-15){
 				Pretiyoko3number = Pretiyoko3number-15;
 				Pretiyoko2number = Pretiyoko2number+15;
 			} else{
@@ -903,13 +906,13 @@ public class StampManagement : MonoBehaviour {
 			if (Tiyokonumber == Layernumber [MyNumber]-15) {	
 				Layernumber[MyNumber] = Layernumber[MyNumber] - 15;
 				Tiyokonumber = Tiyokonumber+1;
-			} else if (Pretiyoko1number == Layernumber [MyNumber]-15) {
+			} else if (Pretiyoko1Act == true && Pretiyoko1number == Layernumber [MyNumber]-15) {
 				Layernumber[MyNumber] = Layernumber[MyNumber] - 15;
 				Pretiyoko1number = Pretiyoko1number+1;
-			} else if (Pretiyoko2number == Layernumber [MyNumber]-15) {
+			} else if (Pretiyoko2Act == true && Pretiyoko2number == Layernumber [MyNumber]-15) {
 				Layernumber[MyNumber] = Layernumber[MyNumber] - 15;
 				Pretiyoko2number = Pretiyoko2number+1;
-			} else if (Pretiyoko3number == Layernumber [MyNumber]-15) {
+			} else if (Pretiyoko3Act == true && Pretiyoko3number == Layernumber [MyNumber]-15) {
 				Layernumber[MyNumber] = Layernumber[MyNumber] - 15;
 				Pretiyoko3number = Pretiyoko3number+1;
 			}else {
@@ -930,13 +933,13 @@ public class StampManagement : MonoBehaviour {
 		} else if (Tiyokonumber == Layernumber [MyNumber]-15) {
 			Layernumber[MyNumber] = Layernumber[MyNumber] - 15;
 			Tiyokonumber = Tiyokonumber+2;
-		} else if (Pretiyoko1number == Layernumber [MyNumber]-15) {
+		} else if (Pretiyoko1Act == true && Pretiyoko1number == Layernumber [MyNumber]-15) {
 			Layernumber[MyNumber] = Layernumber[MyNumber] - 15;
 			Pretiyoko1number = Pretiyoko1number+2;
-		} else if (Pretiyoko2number == Layernumber [MyNumber]-15) {
+		} else if (Pretiyoko2Act == true && Pretiyoko2number == Layernumber [MyNumber]-15) {
 			Layernumber[MyNumber] = Layernumber[MyNumber] - 15;
 			Pretiyoko2number = Pretiyoko2number+2;
-		} else if (Pretiyoko3number == Layernumber [MyNumber]-15) {
+		} else if (Pretiyoko3Act == true && Pretiyoko3number == Layernumber [MyNumber]-15) {
 			Layernumber[MyNumber] = Layernumber[MyNumber] - 15;
 			Pretiyoko3number = Pretiyoko3number+2;
 		} else {
@@ -1099,9 +1102,10 @@ public class StampManagement : MonoBehaviour {
 	/// </summary>
 	public void Delset() {
 		if (MyNumber == -3) {
-			// The main character is always moved forward 15, whether it was in front of or behind
-			// the removed character.
-			Tiyokonumber = Tiyokonumber - 15;
+			// The main character moves forward 15 only when it was behind the removed character.
+			if(Tiyokonumber > Pretiyoko1number) {
+				Tiyokonumber = Tiyokonumber - 15;
+			}
 			if(Pretiyoko2number > Pretiyoko1number) {
 				Pretiyoko2number = Pretiyoko2number - 15;
 			}
@@ -1130,6 +1134,7 @@ public class StampManagement : MonoBehaviour {
 			// above.
 			Tiyoko1Button.SendMessage ("ToglleON");
 			Tiyokoparent1.transform.Find ("Accessorie").gameObject.SendMessage ("ColorUp");
+			Tiyokoparent1.transform.Find ("Accessorie2").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent1.transform.Find ("BackAccessorie").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent1.transform.Find ("Backhair").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent1.transform.Find ("Bangs").gameObject.SendMessage ("ColorUp");
@@ -1153,7 +1158,9 @@ public class StampManagement : MonoBehaviour {
 			Pretiyoko1number = -1;
 			Pretiyoko1Act = false;
 		} else if (MyNumber == -4) {
-			Tiyokonumber = Tiyokonumber - 15;
+			if(Tiyokonumber > Pretiyoko2number) {
+				Tiyokonumber = Tiyokonumber - 15;
+			}
 			if(Pretiyoko1number > Pretiyoko2number) {
 				Pretiyoko1number = Pretiyoko1number - 15;
 			}
@@ -1177,6 +1184,7 @@ public class StampManagement : MonoBehaviour {
 			Pretiyoko2.transform.localScale = scale;
 			Tiyoko2Button.SendMessage ("ToglleON");
 			Tiyokoparent2.transform.Find ("Accessorie").gameObject.SendMessage ("ColorUp");
+			Tiyokoparent2.transform.Find ("Accessorie2").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent2.transform.Find ("BackAccessorie").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent2.transform.Find ("Backhair").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent2.transform.Find ("Bangs").gameObject.SendMessage ("ColorUp");
@@ -1200,7 +1208,9 @@ public class StampManagement : MonoBehaviour {
 			Pretiyoko2number = -1;
 			Pretiyoko2Act = false;
 		} else if (MyNumber == -5) {
-			Tiyokonumber = Tiyokonumber - 15;
+			if(Tiyokonumber > Pretiyoko3number) {
+				Tiyokonumber = Tiyokonumber - 15;
+			}
 			if(Pretiyoko1number > Pretiyoko3number) {
 				Pretiyoko1number = Pretiyoko1number - 15;
 			}
@@ -1224,6 +1234,7 @@ public class StampManagement : MonoBehaviour {
 			Pretiyoko3.transform.localScale = scale;
 			Tiyoko3Button.SendMessage ("ToglleON");
 			Tiyokoparent3.transform.Find ("Accessorie").gameObject.SendMessage ("ColorUp");
+			Tiyokoparent3.transform.Find ("Accessorie2").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent3.transform.Find ("BackAccessorie").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent3.transform.Find ("Backhair").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent3.transform.Find ("Bangs").gameObject.SendMessage ("ColorUp");
@@ -1248,18 +1259,18 @@ public class StampManagement : MonoBehaviour {
 			Pretiyoko3Act = false;
 		} else {
 			if (PrefabsStamp [MyNumber].name != "Text") {	
-				// Stamps behind the removed one move forward 1. The last removed index is
-				// renumbered through NumberName and MyNumberList to keep pace with the array
+				// Stamps behind the removed one move forward 1. Every stamp above the removed index
+				// is renumbered through NumberName and MyNumberList to keep pace with the array
 				// compaction below.
 				for (var j = 0;j <= MyNumberList.Length-1;j++) {
 					if(Layernumber[j] > Layernumber [MyNumber]) {
 						Layernumber [j] = Layernumber [j] -1;
-						if (j > MyNumber) {
-							// Only indices above MyNumber shift down by one once the null slot is
-							// taken out.
-							PrefabsStamp [j].SendMessage ("NumberName",j-1);
-							MyNumberList [j] = MyNumberList[j]-1;
-						}
+					}
+					if (j > MyNumber) {
+						// Only indices above MyNumber shift down by one once the null slot is
+						// taken out.
+						PrefabsStamp [j].SendMessage ("NumberName",j-1);
+						MyNumberList [j] = MyNumberList[j]-1;
 					}
 				}
 				// Characters behind the removed stamp also move forward 1, or 2 for a label.
@@ -1279,10 +1290,10 @@ public class StampManagement : MonoBehaviour {
 				for (var j = 0;j <= MyNumberList.Length-1;j++) {
 					if(Layernumber[j] > Layernumber [MyNumber]) {
 						Layernumber [j] = Layernumber [j] -2;
-						if (j > MyNumber) {
-							PrefabsStamp [j].SendMessage ("NumberName",j-1);
-							MyNumberList [j] = MyNumberList[j]-1;
-						}
+					}
+					if (j > MyNumber) {
+						PrefabsStamp [j].SendMessage ("NumberName",j-1);
+						MyNumberList [j] = MyNumberList[j]-1;
 					}
 				}
 				if (Tiyokonumber > Layernumber [MyNumber]) {
@@ -1303,7 +1314,6 @@ public class StampManagement : MonoBehaviour {
 			PrefabsStamp[MyNumber] = null;
 			Layernumber[MyNumber] = -1;
 			MyNumberList [MyNumber] = -1;
-			// Touchrange is not compacted with these three arrays.
 			List<GameObject> list = new List<GameObject> (PrefabsStamp);
 			List<int> list2 = new List<int> (Layernumber);
 			List<int> list3 = new List<int> (MyNumberList);
@@ -1313,11 +1323,21 @@ public class StampManagement : MonoBehaviour {
 			PrefabsStamp = list.ToArray ();
 			Layernumber = list2.ToArray ();
 			MyNumberList = list3.ToArray ();
+			List<GameObject> list4 = new List<GameObject> (Touchrange);
+			list4.RemoveAt (MyNumber);
+			Touchrange = list4.ToArray ();
 			i = i - 1;
 		}
 		MyNumber = -2;
 		Layerdrawing ();
 	}
+	/// <summary>
+	/// Sent by Stampchange when a sticker has been dragged in: the ranks are applied again.
+	/// </summary>
+	public void Layersave () {
+		Layerdrawing ();
+	}
+
 	/// <summary>
 	/// Applies the ranks to rendering: sortingOrder = -rank, so a larger rank sorts behind.
 	/// </summary>

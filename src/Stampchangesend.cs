@@ -21,6 +21,14 @@ public class Stampchangesend : MonoBehaviour {
     }
 
     /// <summary>
+    /// AddStamp's name for Createtype, sent to a newly unlocked sticker's icon.
+    /// </summary>
+    public void ChangeStamptype(string typed)
+    {
+        Createtype(typed);
+    }
+
+    /// <summary>
     /// Loads asynchronously so a large vector asset doesn't stall the frame. type must be set via
     /// Createtype before this.
     /// </summary>
