@@ -86,8 +86,8 @@ public class Stampchange : MonoBehaviour
     {
         if (stampnumber == "01")
         {
-            // change is sent before reset, so the receiver gets the new type before resetting;
-            // swapping them may reset to the old kind.
+            // change shows the new kind; reset then puts the sticker out of view until Draging
+            // brings it in.
             Stampobj01.SendMessage("change", type);
             Stampobj01.SendMessage("reset", type);
             IconStampobj01.SendMessage("Spritechange", type);
