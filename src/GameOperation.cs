@@ -189,10 +189,9 @@ public class GameOperation : MonoBehaviour
         OldGameVer = PlayerPrefs.GetFloat("OldGameVer");
         PlayerPrefs.SetFloat("OldGameVer", NewGameVer);
 
-        // The elapsed check uses only dd.Minutes and dd.Seconds, which drop hours and days; after
-        // 1h05m away the value is 300 seconds, not 3900. The stage also rerolls when a reroll ad
-        // set "StageChange" or when NewGameVer is higher than the stored OldGameVer.
-        if (dd.Minutes * 60 + dd.Seconds >= ChangeTime || PlayerPrefs.HasKey("StageChange") || NewGameVer > OldGameVer)
+        // The stage also rerolls when a reroll ad set "StageChange" or when NewGameVer is higher
+        // than the stored OldGameVer.
+        if (dd.TotalSeconds >= ChangeTime || PlayerPrefs.HasKey("StageChange") || NewGameVer > OldGameVer)
         {
             PlayerPrefs.DeleteKey("StageChange");
             Nowtime = 0.0f;
@@ -200,7 +199,7 @@ public class GameOperation : MonoBehaviour
         }
         else
         {
-            Nowtime = dd.Minutes * 60 + dd.Seconds;
+            Nowtime = (float)dd.TotalSeconds;
             if (PlayerPrefs.HasKey("StageType"))
             {
                 Stage = Instantiate(Resources.Load("Game/Stage/Stage " + PlayerPrefs.GetInt("StageType"))) as GameObject;
@@ -413,29 +412,35 @@ public class GameOperation : MonoBehaviour
     }
     public void RewardsRoad()
     {
-        // The loop is bounded by PickupItem.Length, not RewardsItem.Length, so only that many
-        // leading entries are checked. Removing entries shrinks the arrays while the index keeps
-        // moving, so the entry that slides into slot a is not rechecked. RewardsParts and
-        // RewardsColor are not compacted, so they stop lining up with the other three arrays.
-        for (int a = 0; a < PickupItem.Length; a++)
+        for (int a = 0; a < RewardsItem.Length; a++)
         {
             if (PlayerPrefs.HasKey("Unlock" + RewardsItem[a]))
             {
                 RewardsClass[a] = null;
                 RewardsType[a] = null;
                 RewardsItem[a] = null;
+                RewardsParts[a] = null;
+                RewardsColor[a] = null;
 
                 List<String> strlist = new List<string>(RewardsClass);
                 List<String> strlist2 = new List<string>(RewardsType);
                 List<String> strlist3 = new List<string>(RewardsItem);
+                List<String> strlist4 = new List<string>(RewardsParts);
+                List<String> strlist5 = new List<string>(RewardsColor);
                 // List.Remove drops only the first null, which is the one set just above, so each
                 // array loses exactly one entry.
                 strlist.Remove(null);
                 strlist2.Remove(null);
                 strlist3.Remove(null);
+                strlist4.Remove(null);
+                strlist5.Remove(null);
                 RewardsClass = strlist.ToArray();
                 RewardsType = strlist2.ToArray();
                 RewardsItem = strlist3.ToArray();
+                RewardsParts = strlist4.ToArray();
+                RewardsColor = strlist5.ToArray();
+                // The next entry has slid into slot a, so it is checked next.
+                a--;
             }
         }
     }
@@ -447,17 +452,16 @@ public class GameOperation : MonoBehaviour
         if (Countdown)
         {
             timeleft -= Time.deltaTime;
-            // Runs about once a second. Nowtime is always overwritten by the elapsed minutes and
-            // seconds, so the gauge is fed elapsed / ChangeTime. That ratio can go above 1 once
-            // the change time has passed.
+            // Runs about once a second. The gauge is fed elapsed / ChangeTime, held at 1 once the
+            // change time has passed.
             if (timeleft <= 0.0f && Nowtime <= ChangeTime)
             {
                 TimeSpan dd = dt2 - dt1;
-                if(dd.Minutes * 60 + dd.Seconds >= ChangeTime)
+                if(dd.TotalSeconds >= ChangeTime)
                 {
                     Nowtime = ChangeTime;
                 }
-                Nowtime = dd.Minutes * 60 + dd.Seconds;
+                else Nowtime = (float)dd.TotalSeconds;
                 TimeGauge.SendMessage("CircleUpdate", Nowtime / ChangeTime);
                 Debug.Log(Nowtime / ChangeTime);
                 timeleft = 1.0f;
@@ -474,30 +478,33 @@ public class GameOperation : MonoBehaviour
                 // Refills are checked largest first. With ChocolateTime 600 and 1250 s since dt3,
                 // the x2 branch adds 2 tokens. ADPointDrow then caps ADPoint at 3, so a player
                 // holding 2 ends at 3.
-                if (dd.Minutes * 60 + dd.Seconds >= ChocolateTime * 3 && ADPoint < 3)
+                if (dd.TotalSeconds >= ChocolateTime * 3 && ADPoint < 3)
                 {
                     dt3 = DateTime.Now;
+                    PlayerPrefs.SetString("dt3", dt3.ToBinary().ToString());
                     ADPoint += 3;
                     Debug.Log("3チョコレート追加！ 現在のポイントは＝" + ADPoint);
                     ADPointDrow();
                 }
-                else if (dd.Minutes * 60 + dd.Seconds >= ChocolateTime * 2 && ADPoint < 3)
+                else if (dd.TotalSeconds >= ChocolateTime * 2 && ADPoint < 3)
                 {
                     dt3 = DateTime.Now;
+                    PlayerPrefs.SetString("dt3", dt3.ToBinary().ToString());
                     ADPoint += 2;
                     Debug.Log("2チョコレート追加！ 現在のポイントは＝" + ADPoint);
                     ADPointDrow();
                 }
-                else if (dd.Minutes * 60 + dd.Seconds >= ChocolateTime && ADPoint < 3)
+                else if (dd.TotalSeconds >= ChocolateTime && ADPoint < 3)
                 {
                     dt3 = DateTime.Now;
+                    PlayerPrefs.SetString("dt3", dt3.ToBinary().ToString());
                     ADPoint += 1;
                     Debug.Log("チョコレート追加！ 現在のポイントは＝" + ADPoint);
                     ADPointDrow();
                 }
                 // Shows progress toward the next token. For example, 1250 % 600 = 50, which gives
                 // a graph ratio of about 0.083.
-                ChocolateCount = dd.Minutes * 60 + dd.Seconds;
+                ChocolateCount = (float)dd.TotalSeconds;
                 if (ChocolateCount > ChocolateTime)
                 {
                     ChocolateCount %= ChocolateTime;
@@ -646,9 +653,8 @@ public class GameOperation : MonoBehaviour
         {
             for (int a = 0; a < GetItemList.Length - 1; a++)
             {
-                // Each earlier prize icon moves to its own x position plus 20 on the y axis. It is
-                // not offset from its current y.
-                iTween.MoveTo(GetItemList[a], iTween.Hash("y" , GetItemList[a].transform.localPosition.x + 20, "time", 0.5f));
+                // Each earlier prize icon moves up 20 from its current y.
+                iTween.MoveTo(GetItemList[a], iTween.Hash("y" , GetItemList[a].transform.localPosition.y + 20, "time", 0.5f));
             }
         }
         GETaudioSource.Play();
@@ -673,7 +679,7 @@ public class GameOperation : MonoBehaviour
         {
             for (int a = 0; a < GetItemList.Length - 1; a++)
             {
-                iTween.MoveTo(GetItemList[a], iTween.Hash("y", GetItemList[a].transform.localPosition.x + 20, "time", 0.5f));
+                iTween.MoveTo(GetItemList[a], iTween.Hash("y", GetItemList[a].transform.localPosition.y + 20, "time", 0.5f));
             }
         }
         iTween.ScaleTo(LongHukidashi, iTween.Hash("scale", new Vector3(1, 1, 1), "time", 0.5f, "delay", 2.0f));
