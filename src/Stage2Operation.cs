@@ -448,6 +448,22 @@ public class Stage2Operation : MonoBehaviour
 		}
 	}
 
+	//新しいステージ：アイテムの横位置を_rectの中で決めて保存
+	public void ONDushItem()
+	{
+		for (int Number = 0; Number < RewardsItem.Length; Number++) {
+			PlayerPrefs.SetFloat ("DushItem" + Number, Random.Range (_rect.xMin, _rect.xMax));
+		}
+		LoadDushItem ();
+	}
+	//保存したアイテムの横位置に戻す
+	public void LoadDushItem()
+	{
+		for (int Number = 0; Number < RewardsItem.Length; Number++) {
+			RewardsItem[Number].transform.localPosition = new Vector2 (PlayerPrefs.GetFloat ("DushItem" + Number), RewardsItem[Number].transform.localPosition.y);
+		}
+	}
+
 	//アイテムの分類受け取り
 	public void SendClass (string[] Class)
 	{
