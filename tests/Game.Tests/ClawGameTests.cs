@@ -222,4 +222,74 @@ public class ClawGameTests : World
         Assert.NotNull(cards.transform.Find(type == "onigiri1" ? "onigiri2" : "onigiri1").Find("LockRenderer"));
         NoErrors();
     }
+
+    static void SetAgo(string key, double minutes) => PlayerPrefs.SetString(key, DateTime.Now.AddMinutes(-minutes).ToBinary().ToString());
+
+    [Fact]
+    public void J20_TheStageChangesAfterMoreThanAnHourAndATokenRefillIsNotCreditedTwiceAcrossARestart()
+    {
+        PlayerPrefs.SetString("UFOGameTutorial", "1");
+        PlayerPrefs.SetInt("StageType", 1);
+        PlayerPrefs.SetString("SetRewardsItem0", "Non");
+        PlayerPrefs.SetInt("ADPoint", 0);
+        PlayerPrefs.SetInt("UnlockNoseonigiri1red", 1);
+        SetAgo("dt1", 65);
+        SetAgo("dt3", 1);
+        var game = BuildGame();
+        EngineHost.Frames(5);
+        Assert.Equal(3, game.ADPoint);
+        Assert.Equal("Noseonigiri2blue", PlayerPrefs.GetString("SetRewardsItem0"));
+        Assert.Equal(new[] { "blue" }, game.RewardsColor);
+        Assert.Equal(new[] { "Nose" }, game.RewardsParts);
+        Assert.False(game.StageClearObj.activeSelf);
+
+        Restart();
+        PlayerPrefs.SetInt("ADPoint", 1);
+        SetAgo("dt3", 35);
+        game = BuildGame();
+        EngineHost.Frames(5);
+        Assert.Equal(2, game.ADPoint);
+        Restart();
+        game = BuildGame();
+        EngineHost.Frames(5);
+        Assert.Equal(2, game.ADPoint);
+        NoErrors();
+    }
+
+    [Fact]
+    public void J20_AFinishedRewardedAdAddsATokenWhileASkippedOneDoesNot()
+    {
+        PlayerPrefs.SetString("UFOGameTutorial", "1");
+        var game = BuildGame();
+        EngineHost.Frames(5);
+        game.PointBuy();
+        game.PointBuy();
+        Assert.Equal(1, game.ADPoint);
+        game.ShowRewardedAd();
+        Advertisement.SetReady("rewardedVideo", ShowResult.Skipped);
+        game.ShowRewardedAd();
+        EngineHost.Run(4);
+        Assert.Equal(1, game.ADPoint);
+        Advertisement.SetReady("rewardedVideo", ShowResult.Finished);
+        game.ShowRewardedAd();
+        EngineHost.Run(4);
+        Assert.Equal(2, PlayerPrefs.GetInt("ADPoint"));
+        NoErrors();
+    }
+
+    [Fact]
+    public void J20_WithEveryPrizeUnlockedANewStageOpensOnThePerfectClearWithFireworks()
+    {
+        PlayerPrefs.SetString("UFOGameTutorial", "1");
+        PlayerPrefs.SetInt("UnlockNoseonigiri1red", 1);
+        PlayerPrefs.SetInt("UnlockNoseonigiri2blue", 1);
+        var game = BuildGame();
+        EngineHost.Run(3);
+        Assert.Empty(game.RewardsItem);
+        Assert.True(game.PerfectClearObj.activeSelf);
+        Assert.False(game.Stage.GetComponent<Stage2Operation>().UFO.activeSelf);
+        Assert.Equal(-750, GameObject.Find("CurtainLeft").GetComponent<RectTransform>().anchoredPosition.x, 3);
+        Assert.Contains(Object.FindObjectsOfType<FireFlowerAnimation>(), f => !f.MasterParticle);
+        NoErrors();
+    }
 }
