@@ -19,7 +19,7 @@ namespace UnityEngine
         public virtual string name { get => objectName; set => objectName = value; }
         public HideFlags hideFlags;
 
-        static bool Dead(Object o) => ReferenceEquals(o, null) || o.destroyed || (o is Component c && c.go != null && c.go.destroyed);
+        static bool Dead(Object o) => ReferenceEquals(o, null) || o.destroyed;
         public static bool operator ==(Object a, Object b) => Dead(a) || Dead(b) ? Dead(a) && Dead(b) : ReferenceEquals(a, b);
         public static bool operator !=(Object a, Object b) => !(a == b);
         public static implicit operator bool(Object o) => !Dead(o);

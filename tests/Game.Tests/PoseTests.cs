@@ -37,7 +37,7 @@ public class PoseTests : World
         (stamps.Pretiyoko1, stamps.Pretiyoko2, stamps.Pretiyoko3) = (edit.Pretiyoko1, edit.Pretiyoko2, edit.Pretiyoko3);
         foreach (var f in typeof(StampManagement).GetFields().Where(f => f.FieldType == typeof(SVGRenderer)))
             f.SetValue(stamps, pinch.StampMG.AddComponent<SVGRenderer>());
-        pinch.DustSelector = new GameObject("DustSelector");
+        pinch.DustSelector = new GameObject("DustSelector", typeof(DustSelector));
         stamps.StampCanvas = pinch.StampCanvas = new GameObject("StampCanvas");
         pinch.StampCanvas.SetActive(false);
         pinch.Editcheck = edit.Editcheck;
@@ -52,9 +52,6 @@ public class PoseTests : World
     });
 
     static Color Alpha(float a) => new Color(1, 1, 1, a);
-
-    /// <summary>Only DustSelector's "select" (the stickers' job, J12) may be missing here.</summary>
-    static void NoOtherErrors() => Assert.All(EngineHost.Errors, e => Assert.Equal("SendMessage select has no receiver!", e));
 
     [Fact]
     public void J10_AFaceCardChangesTheMouthOrEyeOfTheChickBeingEdited()
@@ -109,7 +106,7 @@ public class PoseTests : World
         EngineHost.Run(2f);
         EngineHost.Tap(chick.transform.position);
         Assert.Equal(1, audio.playCount);
-        NoOtherErrors();
+        NoErrors();
     }
 
     [Fact]
@@ -127,7 +124,7 @@ public class PoseTests : World
         Assert.Equal(1, chick.transform.position.y, 3);
         Assert.Equal(2, chick.transform.localScale.x, 3);
         Assert.Equal(90, chick.transform.eulerAngles.z, 1);
-        NoOtherErrors();
+        NoErrors();
     }
 
     [Fact]

@@ -119,7 +119,7 @@ public class StickerTests : World
 
             for (int n = 1; n <= 3; n++)
             {
-                var pre = Make("Pretiyoko" + n, null, typeof(BoxCollider2D));
+                var pre = Make("Pretiyoko" + n, null, typeof(BoxCollider2D), typeof(SlotSave));
                 Piece(pre, mg);
                 typeof(StampManagement).GetField("Pretiyoko" + n).SetValue(sm, pre);
                 typeof(StampManagement).GetField("Pretiyoko" + n + "Touchrange").SetValue(sm, pre.transform.Find("Touchrange").gameObject);
@@ -127,7 +127,7 @@ public class StickerTests : World
                 var parent = Make("SET" + n, canvas);
                 typeof(StampManagement).GetField("Tiyokoparent" + n).SetValue(sm, parent);
                 typeof(Stampselect).GetField("parentTiyoko" + n).SetValue(picker, parent);
-                typeof(StampManagement).GetField("Tiyoko" + n + "Button").SetValue(sm, Make("Tiyoko" + n + "Button", canvas));
+                typeof(StampManagement).GetField("Tiyoko" + n + "Button").SetValue(sm, Make("Tiyoko" + n + "Button", canvas, typeof(SVGRenderer), typeof(ButtomCS)));
             }
         });
         EngineHost.Frame();
@@ -143,11 +143,6 @@ public class StickerTests : World
         EngineHost.PointerMove(EngineHost.ScreenOf(to)); EngineHost.Frames(2);
         EngineHost.PointerUp(); EngineHost.Frame();
     }
-
-    /// <summary>Errors other than the receivers that the MY SET slots issue adds (ToglleON,
-    /// slotchangeLoad, Loadonly).</summary>
-    static string[] OwnErrors() => EngineHost.Errors
-        .Where(e => !new[] { "ToglleON", "slotchangeLoad", "Loadonly" }.Any(e.Contains)).ToArray();
 
     [Fact]
     public void J12_PlaceReorderAndBinStickers_TheRanksStayConsistentAndTheRestCanBeTouched()
@@ -234,7 +229,7 @@ public class StickerTests : World
         Assert.Equal(1f, accessorie2b.color.r, 3);
         Assert.Empty(GameObject.FindGameObjectsWithTag("prefabsStamp"));
         Assert.Equal(new[] { 0, 0, -1 }, new[] { sm.i, sm.Tiyokonumber, sm.Pretiyoko2number });
-        Assert.Empty(OwnErrors());
+        NoErrors();
     }
 
     [Fact]
