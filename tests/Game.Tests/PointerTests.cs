@@ -5,13 +5,6 @@ public class PointerTests : World
 {
     static void Camera() => new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" }.transform.position = new Vector3(0, 0, -10);
 
-    static void Drag(Vector3 from, Vector3 to)
-    {
-        EngineHost.PointerDown(EngineHost.ScreenOf(from)); EngineHost.Frame();
-        EngineHost.PointerMove(EngineHost.ScreenOf(to)); EngineHost.Frames(2);
-        EngineHost.PointerUp(); EngineHost.Frame();
-    }
-
     [Fact]
     public void J21_APieceDroppedOnTheBinGoesBackWhereItWasGrabbed()
     {

@@ -137,13 +137,6 @@ public class StickerTests : World
 
     static Vector3 Pos(GameObject go) => go.transform.position;
 
-    static void Drag(Vector3 from, Vector3 to)
-    {
-        EngineHost.PointerDown(EngineHost.ScreenOf(from)); EngineHost.Frame();
-        EngineHost.PointerMove(EngineHost.ScreenOf(to)); EngineHost.Frames(2);
-        EngineHost.PointerUp(); EngineHost.Frame();
-    }
-
     [Fact]
     public void J12_PlaceReorderAndBinStickers_TheRanksStayConsistentAndTheRestCanBeTouched()
     {

@@ -17,6 +17,14 @@ public abstract class World : IDisposable
 
     protected static void NoErrors() => Assert.Empty(EngineHost.Errors);
 
+    /// <summary>A finger pressed at one world point, moved to another and lifted.</summary>
+    protected static void Drag(Vector3 from, Vector3 to)
+    {
+        EngineHost.PointerDown(EngineHost.ScreenOf(from)); EngineHost.Frame();
+        EngineHost.PointerMove(EngineHost.ScreenOf(to)); EngineHost.Frames(2);
+        EngineHost.PointerUp(); EngineHost.Frame();
+    }
+
     public void Dispose()
     {
         EngineHost.Reset(Path.GetTempPath(), echoLog: false);
