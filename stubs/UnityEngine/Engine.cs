@@ -99,14 +99,13 @@ namespace UnityEngine
         }
 
         internal static MethodInfo FindMethod(Type t, string name, object arg) =>
-            Methods(t, name).FirstOrDefault(m => Fits(m, arg, arg != null));
+            Methods(t, name).FirstOrDefault(m => Fits(m, arg));
 
-        static bool Fits(MethodInfo m, object arg, bool hasArg)
+        /// <summary>No parameter, no argument, or an argument of the parameter's type.</summary>
+        static bool Fits(MethodInfo m, object arg)
         {
             var ps = m.GetParameters();
-            if (ps.Length == 0) return true;
-            if (!hasArg) return !ps[0].ParameterType.IsValueType || true;
-            return ps[0].ParameterType.IsInstanceOfType(arg);
+            return ps.Length == 0 || arg == null || ps[0].ParameterType.IsInstanceOfType(arg);
         }
 
         /// <summary>Calls a life-cycle method with no argument, if the component has one.</summary>
@@ -134,7 +133,7 @@ namespace UnityEngine
             foreach (var c in go.components.ToArray())
             {
                 if (!(c is MonoBehaviour mb) || c.destroyed) continue;
-                var m = Methods(mb.GetType(), name).FirstOrDefault(x => Fits(x, arg, arg != null));
+                var m = Methods(mb.GetType(), name).FirstOrDefault(x => Fits(x, arg));
                 if (m == null) continue;
                 found = true;
                 var ps = m.GetParameters();
