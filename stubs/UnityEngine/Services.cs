@@ -73,7 +73,7 @@ namespace UnityEngine
         public static int GetInt(string key, int d = 0) =>
             Data.TryGetValue(key, out var e) && e.ValueKind == JsonValueKind.Number && e.TryGetInt32(out var i) ? i : d;
         public static float GetFloat(string key, float d = 0) =>
-            Data.TryGetValue(key, out var e) && e.ValueKind == JsonValueKind.Number && !e.TryGetInt32(out _) ? (float)e.GetDouble() : d;
+            Data.TryGetValue(key, out var e) && e.ValueKind == JsonValueKind.Number ? (float)e.GetDouble() : d;
         public static string GetString(string key, string d = "") =>
             Data.TryGetValue(key, out var e) && e.ValueKind == JsonValueKind.String ? e.GetString() : d;
         public static bool HasKey(string key) => Data.ContainsKey(key);

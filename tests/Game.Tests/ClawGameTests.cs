@@ -85,6 +85,7 @@ public class ClawGameTests : World
             master.tag = "GameMaster";
             game = Serialized(master.AddComponent<GameOperation>());
             game.StageType = 2;
+            game.NewGameVer = 2;
             game.ChangeTime = 3600;
             game.ChocolateTime = 1800;
             game.Countdown = true;
@@ -252,7 +253,7 @@ public class ClawGameTests : World
         Restart();
         game = BuildGame();
         EngineHost.Frames(5);
-        Assert.Equal(2, game.ADPoint);
+        Assert.Equal(2, game.ADPoint); // NewGameVer 2, stored, kept the stage across both restarts
         NoErrors();
     }
 
