@@ -21,6 +21,8 @@ namespace UnityEngine.Advertisements
         /// <summary>For the host or a test: mark a placement ready and set the result its next Show reports.</summary>
         public static void SetReady(string placementId, ShowResult nextResult) { ready.Add(placementId); result = nextResult; }
 
+        internal static void Clear() { ready.Clear(); result = ShowResult.Failed; }
+
         public static bool IsReady(string placementId) => ready.Contains(placementId);
 
         public static void Show(string placementId, ShowOptions options)

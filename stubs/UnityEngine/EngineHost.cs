@@ -22,6 +22,7 @@ namespace UnityEngine
             SceneManager.Clear();
             Physics2D.Clear();
             Input.Clear();
+            Advertisements.Advertisement.Clear();
             Time.Reset();
             Debug.lines.Clear();
             Debug.echo = echoLog;
