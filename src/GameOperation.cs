@@ -270,6 +270,8 @@ public class GameOperation : MonoBehaviour
                 }
             }
         }
+        // GetItem counts RewardsNumber down to 0, so only the slots not yet won are left in it.
+        RewardsNumber -= ObtainedRewardsNumber;
         TextureRoad();
     }
 

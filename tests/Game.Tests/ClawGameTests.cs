@@ -24,9 +24,9 @@ public class ClawGameTests : World
         return c;
     }
 
-    /// <summary>The stage prefab "Game/Stage/Stage 1": one prize at y 5, the UFO resting at (6.5, -18)
+    /// <summary>The stage prefab "Game/Stage/Stage 1": its prizes at y 5, the UFO resting at (6.5, -18)
     /// with its suction (Sin) and arms under Center.</summary>
-    static void RegisterStage() => EngineHost.MakePrefab("Game/Stage/Stage 1", () =>
+    static void RegisterStage(int prizes) => EngineHost.MakePrefab("Game/Stage/Stage 1", () =>
     {
         var stage = Go("Stage 1");
         var op = Serialized(stage.AddComponent<Stage2Operation>());
@@ -59,13 +59,15 @@ public class ClawGameTests : World
         op.TimeWall = Go("TimeWall", stage.transform);
         op.ParticleBeam = Go("ParticleBeam", stage.transform).AddComponent<ParticleSystem>();
         op.ParticleConfetti = Go("ParticleConfetti", stage.transform).AddComponent<ParticleSystem>();
-        var prize = Go("Prize", stage.transform, typeof(SVGRenderer), typeof(Rigidbody2D), typeof(UFOItem));
-        prize.transform.localPosition = new Vector3(0, 5);
-        prize.GetComponent<Rigidbody2D>().simulated = false;
-        prize.GetComponent<UFOItem>().PartsIcon = Go("PartsIcon", prize.transform, typeof(SVGRenderer), typeof(ClassChange));
-        prize.SetActive(false);
-        op.RewardsItem = new[] { prize };
-        op.RewardsNumber = 1;
+        op.RewardsItem = new GameObject[op.RewardsNumber = prizes];
+        for (int i = 0; i < prizes; i++)
+        {
+            var prize = op.RewardsItem[i] = Go("Prize", stage.transform, typeof(SVGRenderer), typeof(Rigidbody2D), typeof(UFOItem));
+            prize.transform.localPosition = new Vector3(0, 5);
+            prize.GetComponent<Rigidbody2D>().simulated = false;
+            prize.GetComponent<UFOItem>().PartsIcon = Go("PartsIcon", prize.transform, typeof(SVGRenderer), typeof(ClassChange));
+            prize.SetActive(false);
+        }
         op._rect = new Rect(-3, 0, 6, 10);
         op.TutorialMessageen = Enumerable.Range(0, 18).Select(i => "line " + i).ToArray();
         op.ClearMessageen = new[] { "clear", "bye" };
@@ -75,9 +77,9 @@ public class ClawGameTests : World
 
     /// <summary>The claw-game scene: GameOperation (tagged GameMaster) with its UI, the curtain and
     /// fireworks, a wall the arms stop at, and the Nose picker that hands GameMaster its extra items.</summary>
-    static GameOperation BuildGame()
+    static GameOperation BuildGame(int prizes = 1)
     {
-        RegisterStage();
+        RegisterStage(prizes);
         GameOperation game = null;
         EngineHost.Build(() =>
         {
@@ -254,6 +256,25 @@ public class ClawGameTests : World
         game = BuildGame();
         EngineHost.Frames(5);
         Assert.Equal(2, game.ADPoint); // NewGameVer 2, stored, kept the stage across both restarts
+        NoErrors();
+    }
+
+    [Fact]
+    public void J20_AStageWithOneOfTwoPrizesWonIsClearedAfterARestartWhenTheOtherIsCaught()
+    {
+        PlayerPrefs.SetString("UFOGameTutorial", "1");
+        GameOperation CatchPrize(int n)
+        {
+            var game = BuildGame(2);
+            EngineHost.Run(1);
+            var stage = game.Stage.GetComponent<Stage2Operation>();
+            stage.RewardsItem[n].transform.position = stage.Sin.transform.position;
+            EngineHost.Run(30);
+            return game;
+        }
+        Assert.False(CatchPrize(0).StageClearObj.activeSelf);
+        Restart();
+        Assert.True(CatchPrize(1).PerfectClearObj.activeSelf); // the last prize, and the last locked item
         NoErrors();
     }
 
