@@ -187,6 +187,7 @@ public class ClawGameTests : World
     [Fact]
     public void J20_ANewPlayerSeesTheTutorialThenAClawCycleCatchesThePrizeWhichUnlocksItsCard()
     {
+        UnityEngine.Random.InitState(16); // ONDushItem draws the prize's x: pinned near 0, where the sweep reaches the wall
         var game = BuildGame();
         EngineHost.Frames(5);
         var stage = game.Stage.GetComponent<Stage2Operation>();
