@@ -223,13 +223,14 @@ public class FoodDrag : MonoBehaviour
 
     void ReturnFoodUPEnd()
     {
-        objchiyoko.SendMessage("PrefabEnd");
+        MainCamera.SendMessage("PrefabEnd");
         ItemGet.SetActive(false);
         //大きくしておく
         iTween.ScaleTo(this.gameObject, iTween.Hash("x", 40, "y", 40, "time", 0f));
         //位置変更
         iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(0f, -16f, 0f), "time", 0f));
         iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(0f, -18f, 0f), "time", 0.5f));
+        objchiyoko.SendMessage("Cantrue");
         DishImgs.SendMessage("DragHideOFF");
     }
 

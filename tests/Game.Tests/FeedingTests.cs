@@ -15,7 +15,7 @@ public class FeedingTests : World
             var cam = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
             cam.transform.position = new Vector3(0, 0, -10);
             cam.GetComponent<Camera>().orthographicSize = 25;
-            chick = new GameObject("Tiyoko", typeof(Animator), typeof(PrefabItem));
+            chick = new GameObject("Tiyoko", typeof(Animator));
             var motion = chick.AddComponent<EventMotion>();
             motion.tiyokobj = chick;
             motion.StartMotion = new[] { "start" };
@@ -115,6 +115,8 @@ public class FeedingTests : World
         Assert.False(itemGet.activeSelf);
         Assert.Equal(0, items.transform.childCount);
         Assert.True(AtDish() && food.can);
+        Assert.True(chick.GetComponent<EventMotion>().Can);
+        Assert.Equal(0, food.MainCamera.GetComponent<Unrock>().o);
         NoErrors();
     }
 
