@@ -87,6 +87,22 @@ public class Unrock : MonoBehaviour
 	/// stamp yields 1, 2 and 3.
 	/// </summary>
 	public int o;
+	// Set while Start offers the saved ranks again, so no pop-ups are spawned.
+	private bool restore;
+
+	// On start the ranks saved under "NewType" are unlocked again, and the canvases keep their state.
+	void Start()
+	{
+		bool dress = DressUpCanvas.activeSelf, stamp = StampCanvas.activeSelf;
+		int[] intArray = PlayerPrefsX.GetIntArray("NewType");
+		restore = true;
+		for (int j = 0; j < intArray.Length; j++) FoodUnrock(intArray[j]);
+		restore = false;
+		o = 0;
+		PlayerPrefsX.SetIntArray("NewType", intArray);
+		DressUpCanvas.SetActive(dress);
+		StampCanvas.SetActive(stamp);
+	}
 
 	// i番目に入っているパスの文字列からgetして変数に代入
 	// この場合だと0に何か入ってたらifの中に飛んで、1に何か入っていたら、ifの時のように実行
@@ -277,7 +293,7 @@ public class Unrock : MonoBehaviour
 
 		// パスの文字列に何か入っていたらプレハブを生成してシーン上に表示
 
-		if (type != string.Empty)
+		if (type != string.Empty && !restore)
 		{
 			// プレハブ
 			GameObject gobj = Instantiate(OriginalItem) as GameObject;
@@ -312,7 +328,7 @@ public class Unrock : MonoBehaviour
 
         // パスの文字列に何か入っていたらプレハブを生成してシーン上に表示
 
-        if (type != string.Empty)
+        if (type != string.Empty && !restore)
         {
             // プレハブ
             GameObject gobj = Instantiate(OriginalItem) as GameObject;

@@ -88,7 +88,7 @@ public class FeedingTests : World
     bool AtDish() => food.GetComponent<RectTransform>().anchoredPosition == new Vector2(150, -150);
 
     [Fact]
-    public void J19_TheChickEatsTheFoodComesBackAndARankUpOffersTheNewItems()
+    public void J19_TheChickEatsTheFoodComesBackAndARankUpOffersTheNewItemsAgainAfterARestart()
     {
         BuildFeeding();
         var animator = chick.GetComponent<Animator>();
@@ -117,6 +117,15 @@ public class FeedingTests : World
         Assert.True(AtDish() && food.can);
         Assert.True(chick.GetComponent<EventMotion>().Can);
         Assert.Equal(0, food.MainCamera.GetComponent<Unrock>().o);
+        NoErrors();
+
+        // A restart offers the unlocked items again, without pop-ups.
+        Restart();
+        BuildFeeding();
+        Assert.Contains("Body03", icons.GetComponentInChildren<Partsselect>(true).Type);
+        Assert.Equal(new[] { "Cake" }, stickers.GetComponentInChildren<AddStamp>(true).ADStamp);
+        Assert.Equal(new[] { 0 }, PlayerPrefsX.GetIntArray("NewType"));
+        Assert.Equal(0, items.transform.childCount);
         NoErrors();
     }
 
