@@ -6,7 +6,7 @@ using UnityStandardAssets.ImageEffects;
 
 /// <summary>
 /// Applies a colour to the current category's parts. Both sides of paired parts are changed, and
-/// Bangs also changes Backhair. A short motion blur covers the swap.
+/// Bangs also changes Backhair, and Arm both knees and Center. A short motion blur covers the swap.
 /// </summary>
 public class SpriteColorVariationChange : MonoBehaviour
 {
@@ -15,9 +15,11 @@ public class SpriteColorVariationChange : MonoBehaviour
                     Accessorie2,
                     Backhair,
                     Bangs,
+                    Bangsline,
                     Body,
                     Face,
                     Leftarm,
+                    Leftknee,
                     Lefteye,
                     Leftfoot,
                     Leftshoulder,
@@ -25,12 +27,14 @@ public class SpriteColorVariationChange : MonoBehaviour
                     Mouse,
                     Nose,
                     Rightarm,
+                    Rightknee,
                     Righteye,
                     Rightfoot,
                     Rightshoulder,
                     Rightitem,
                     BackAccessorie,
                     Wall,
+                    Center,
                     objmaincamera,
                     DressUpCanvas;
     public string Parts,Type,Color;
@@ -64,7 +68,7 @@ public class SpriteColorVariationChange : MonoBehaviour
     /// </summary>
     IEnumerator BlureON() {
         yield return null;
-        // A Parts value with no matching branch, Bangsline among them, changes no sprite but still
+        // A Parts value with no matching branch changes no sprite but still
         // blurs for the delay below.
         if (Parts == "Accessorie") {
             Accessorie.SendMessage("change", Type + Color);
@@ -73,6 +77,8 @@ public class SpriteColorVariationChange : MonoBehaviour
         } else if (Parts == "Bangs") {
             Bangs.SendMessage("change", Type + Color);
             Backhair.SendMessage("change", Type + Color);
+        } else if (Parts == "Bangsline") {
+            Bangsline.SendMessage("change", Type + Color);
         } else if (Parts == "Body") {
             Body.SendMessage("change", Type + Color);
         } else if (Parts == "Face") {
@@ -80,6 +86,9 @@ public class SpriteColorVariationChange : MonoBehaviour
         } else if (Parts == "Arm") {
             Leftarm.SendMessage("change", Type + Color);
             Rightarm.SendMessage("change", Type + Color);
+            Leftknee.SendMessage("change", Type + Color);
+            Rightknee.SendMessage("change", Type + Color);
+            Center.SendMessage("change", Type + Color);
         } else if (Parts == "Eye") {
             Lefteye.SendMessage("change", Type + Color);
             Righteye.SendMessage("change", Type + Color);

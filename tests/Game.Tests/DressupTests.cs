@@ -95,6 +95,16 @@ public class DressupTests : World
 
     Transform Picker() => GameObject.Find("ETCCanvas").transform.GetChild(0);
 
+    /// <summary>A new world with a tab of one item in two colours: its card, then the second swatch.</summary>
+    void PickSecondColour(string kind, string type)
+    {
+        Restart();
+        OpenTab(Scene(kind, new[] { type }, new[] { new[] { "Cocoa", "Snow" } }, new string[0], new string[0][]));
+        TapCard(type);
+        EngineHost.Tap(Picker().GetComponentsInChildren<SVGImage>()[1].transform.position);
+        EngineHost.Run(0.3f);
+    }
+
     [Fact]
     public void J5_ATabBuildsItsCardsAndATapDressesTheChickAndMovesTheMarkers()
     {
@@ -121,7 +131,7 @@ public class DressupTests : World
     }
 
     [Fact]
-    public void J6_ThePickerShowsTheItemsColoursAndASwatchRecoloursBothEyes()
+    public void J6_ThePickerShowsTheItemsColoursAndASwatchRecoloursBothEyesTheArmsKneesAndCenterOrTheBangsline()
     {
         OpenTab(Scene("Eye", new[] { "Eye01" }, new[] { new[] { "Pink", "Blue" } }, new string[0], new string[0][]));
         TapCard("Eye01");
@@ -135,6 +145,12 @@ public class DressupTests : World
         Assert.Equal("SVG/RighteyeEye01Blue", Svg("Righteye"));
         Assert.Equal("Eye01Blue", PlayerPrefs.GetString("RighteyeAuto"));
         Assert.Equal("Eye01", GameObject.FindWithTag("Selection").transform.parent.name);
+        NoErrors();
+
+        PickSecondColour("Arm", "Skin05");
+        Assert.All(new[] { "Leftarm", "Rightarm", "Leftknee", "Rightknee", "Center" }, p => Assert.Equal("SVG/" + p + "Skin05Snow", Svg(p)));
+        PickSecondColour("Bangsline", "Line02");
+        Assert.Equal("SVG/BangslineLine02Snow", Svg("Bangsline"));
         NoErrors();
     }
 
