@@ -158,6 +158,8 @@ public class Partsselect : MonoBehaviour
         // ゲットしていた追加アイテムのランダム化
         for (int i = 0; i < ADDType.Length; i++)
         {
+            // The unlock keys below use "Accessorie" in place of "Accessorie2", as Partschange does.
+            string Parts = this.Parts == "Accessorie2" ? "Accessorie" : this.Parts;
             // Only the first 41 ADDType entries are checked; entries past index 40 match no branch
             // and are skipped.
             if (i == 0)
@@ -626,8 +628,7 @@ public class Partsselect : MonoBehaviour
                     }
 
                     // The unlock check uses "Accessorie" in place of "Accessorie2", so both
-                    // accessory lists share one set of unlock keys; ADDRandom has no such mapping
-                    // and checks with Parts as it stands.
+                    // accessory lists share one set of unlock keys; ADDRandom maps it the same way.
                     if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i - Type.Length] + ADDColored[j]))
                     {
                         // 入ってる部分だけ先頭入れ替え

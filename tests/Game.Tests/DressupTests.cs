@@ -177,15 +177,22 @@ public class DressupTests : World
     public void J7_ARandomOutfitGivesEveryPartATypeFromItsPoolAndOnlyUnlockedExtrasJoinThePool()
     {
         PlayerPrefs.SetInt("UnlockBodyBody09Gold", 1);
+        PlayerPrefs.SetInt("UnlockAccessorieHalo07Gold", 1);
         Scene("Body", new[] { "Body01" }, new[] { new[] { "Pink" } }, new[] { "Body09" }, new[] { new[] { "Silver", "Gold" } });
         var random = Object.FindObjectOfType<Randam>();
+        Join(new GameObject("TabAccessorie2", typeof(Partsselect)).GetComponent<Partsselect>(),
+            ("Randam", random.gameObject), ("Parts", "Accessorie2"), ("ADDType", new[] { "Halo07" }), ("ADDColor00", new[] { "Silver", "Gold" }));
+        EngineHost.Frame();
         Assert.Equal(new[] { "07", "Body09Gold" }, random.typeBody);
+        Assert.Equal(new[] { "07", "Halo07Gold" }, random.typeAccessorie2);
 
+        UnityEngine.Random.InitState(3); // this seed draws both extras
         random.SendMessage("RandamChange");
         EngineHost.Run(0.2f);
-        foreach (var p in StartupScene.Parts.Where(p => p != "Body"))
+        foreach (var p in StartupScene.Parts.Where(p => p != "Body" && p != "Accessorie2"))
             Assert.Equal("SVG/" + p + "07", Svg(p));
-        Assert.Contains(Svg("Body"), new[] { "SVG/Body07", "SVG/BodyBody09Gold" });
+        Assert.Equal("SVG/BodyBody09Gold", Svg("Body"));
+        Assert.Equal("SVG/Accessorie2Halo07Gold", Svg("Accessorie2"));
         Assert.Equal("07", PlayerPrefs.GetString("WallAuto"));
         Assert.Equal("07", canvas.GetComponent<SelectionMove>().ArmType);
         Assert.False(cam.GetComponent<MotionBlur>().enabled);
