@@ -95,6 +95,16 @@ public class DressupTests : World
 
     Transform Picker() => GameObject.Find("ETCCanvas").transform.GetChild(0);
 
+    /// <summary>A new world with a tab of one item in two colours: its card, then the second swatch.</summary>
+    void PickSecondColour(string kind, string type)
+    {
+        Restart();
+        OpenTab(Scene(kind, new[] { type }, new[] { new[] { "Cocoa", "Snow" } }, new string[0], new string[0][]));
+        TapCard(type);
+        EngineHost.Tap(Picker().GetComponentsInChildren<SVGImage>()[1].transform.position);
+        EngineHost.Run(0.3f);
+    }
+
     [Fact]
     public void J5_ATabBuildsItsCardsAndATapDressesTheChickAndMovesTheMarkers()
     {
@@ -121,7 +131,7 @@ public class DressupTests : World
     }
 
     [Fact]
-    public void J6_ThePickerShowsTheItemsColoursAndASwatchRecoloursBothEyes()
+    public void J6_ThePickerShowsTheItemsColoursAndASwatchRecoloursBothEyesTheArmsKneesAndCenterOrTheBangsline()
     {
         OpenTab(Scene("Eye", new[] { "Eye01" }, new[] { new[] { "Pink", "Blue" } }, new string[0], new string[0][]));
         TapCard("Eye01");
@@ -135,6 +145,12 @@ public class DressupTests : World
         Assert.Equal("SVG/RighteyeEye01Blue", Svg("Righteye"));
         Assert.Equal("Eye01Blue", PlayerPrefs.GetString("RighteyeAuto"));
         Assert.Equal("Eye01", GameObject.FindWithTag("Selection").transform.parent.name);
+        NoErrors();
+
+        PickSecondColour("Arm", "Skin05");
+        Assert.All(new[] { "Leftarm", "Rightarm", "Leftknee", "Rightknee", "Center" }, p => Assert.Equal("SVG/" + p + "Skin05Snow", Svg(p)));
+        PickSecondColour("Bangsline", "Line02");
+        Assert.Equal("SVG/BangslineLine02Snow", Svg("Bangsline"));
         NoErrors();
     }
 
@@ -161,15 +177,22 @@ public class DressupTests : World
     public void J7_ARandomOutfitGivesEveryPartATypeFromItsPoolAndOnlyUnlockedExtrasJoinThePool()
     {
         PlayerPrefs.SetInt("UnlockBodyBody09Gold", 1);
+        PlayerPrefs.SetInt("UnlockAccessorieHalo07Gold", 1);
         Scene("Body", new[] { "Body01" }, new[] { new[] { "Pink" } }, new[] { "Body09" }, new[] { new[] { "Silver", "Gold" } });
         var random = Object.FindObjectOfType<Randam>();
+        Join(new GameObject("TabAccessorie2", typeof(Partsselect)).GetComponent<Partsselect>(),
+            ("Randam", random.gameObject), ("Parts", "Accessorie2"), ("ADDType", new[] { "Halo07" }), ("ADDColor00", new[] { "Silver", "Gold" }));
+        EngineHost.Frame();
         Assert.Equal(new[] { "07", "Body09Gold" }, random.typeBody);
+        Assert.Equal(new[] { "07", "Halo07Gold" }, random.typeAccessorie2);
 
+        UnityEngine.Random.InitState(3); // this seed draws both extras
         random.SendMessage("RandamChange");
         EngineHost.Run(0.2f);
-        foreach (var p in StartupScene.Parts.Where(p => p != "Body"))
+        foreach (var p in StartupScene.Parts.Where(p => p != "Body" && p != "Accessorie2"))
             Assert.Equal("SVG/" + p + "07", Svg(p));
-        Assert.Contains(Svg("Body"), new[] { "SVG/Body07", "SVG/BodyBody09Gold" });
+        Assert.Equal("SVG/BodyBody09Gold", Svg("Body"));
+        Assert.Equal("SVG/Accessorie2Halo07Gold", Svg("Accessorie2"));
         Assert.Equal("07", PlayerPrefs.GetString("WallAuto"));
         Assert.Equal("07", canvas.GetComponent<SelectionMove>().ArmType);
         Assert.False(cam.GetComponent<MotionBlur>().enabled);
