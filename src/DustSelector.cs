@@ -39,14 +39,14 @@ public class DustSelector : MonoBehaviour
         {
             DustBoximage.SendMessage("StampDust");
             // Delset takes out the current selection, which is the held piece. An extra character
-            // is only sent back off screen, while a stamp is destroyed and the pinch goes back to
-            // the main character.
+            // is only sent back off screen, while a stamp is destroyed; either way the pinch goes
+            // back to the main character.
             StampMG.SendMessage("Delset");
             if (selectobj.tag == "prefabsStamp")
             {
                 Destroy(selectobj);
-                tiyoko.SendMessage("changetiyoko");
             }
+            tiyoko.SendMessage("changetiyoko");
         }
     }
 }

@@ -448,9 +448,6 @@ public class StampManagement : MonoBehaviour {
 		scale.y = 1;
 		Pretiyoko1.transform.localScale = scale;
 		Pretiyoko1number = -1;
-		// Removes any Rigidbody2D added while the character was on the canvas. Destroy takes
-		// effect at the end of the frame.
-		Destroy (Pretiyoko1.GetComponent<Rigidbody2D>());
 		Pretiyoko1Act = false;
 		// Turns the character's picker button back on and restores its part colours. The matching
 		// ColorDown calls are made in TiyokoPrefab.
@@ -488,7 +485,6 @@ public class StampManagement : MonoBehaviour {
 		scale.y = 1;
 		Pretiyoko2.transform.localScale = scale;
 		Pretiyoko2number = -1;
-		Destroy (Pretiyoko2.GetComponent<Rigidbody2D>());
 		Pretiyoko2Act = false;
 		Tiyoko2Button.SendMessage("ToglleON");
 		Tiyokoparent2.transform.Find("Accessorie").gameObject.SendMessage ("ColorUp");
@@ -524,7 +520,6 @@ public class StampManagement : MonoBehaviour {
 		scale.y = 1;
 		Pretiyoko3.transform.localScale = scale;
 		Pretiyoko3number = -1;
-		Destroy (Pretiyoko3.GetComponent<Rigidbody2D>());
 		Pretiyoko3Act = false;
 		Tiyoko3Button.SendMessage("ToglleON");
 		Tiyokoparent3.transform.Find("Accessorie").gameObject.SendMessage ("ColorUp");
@@ -1130,8 +1125,8 @@ public class StampManagement : MonoBehaviour {
 			scale.y = 1;
 			Pretiyoko1.transform.localScale = scale;
 			// The removed character returns to its off-screen start, its button is turned back on
-			// and its part colours are restored. Its rank is set to -1 last, after the comparisons
-			// above.
+			// and its part colours are restored. Its rank is set to -1 after the comparisons above,
+			// and it is switched off last, as in Reset.
 			Tiyoko1Button.SendMessage ("ToglleON");
 			Tiyokoparent1.transform.Find ("Accessorie").gameObject.SendMessage ("ColorUp");
 			Tiyokoparent1.transform.Find ("Accessorie2").gameObject.SendMessage ("ColorUp");
@@ -1157,6 +1152,7 @@ public class StampManagement : MonoBehaviour {
 			Tiyokoparent1.transform.Find ("Rightitem").gameObject.SendMessage ("ColorUp");
 			Pretiyoko1number = -1;
 			Pretiyoko1Act = false;
+			Pretiyoko1.SetActive(false);
 		} else if (MyNumber == -4) {
 			if(Tiyokonumber > Pretiyoko2number) {
 				Tiyokonumber = Tiyokonumber - 15;
@@ -1207,6 +1203,7 @@ public class StampManagement : MonoBehaviour {
 			Tiyokoparent2.transform.Find ("Rightitem").gameObject.SendMessage ("ColorUp");
 			Pretiyoko2number = -1;
 			Pretiyoko2Act = false;
+			Pretiyoko2.SetActive(false);
 		} else if (MyNumber == -5) {
 			if(Tiyokonumber > Pretiyoko3number) {
 				Tiyokonumber = Tiyokonumber - 15;
@@ -1257,6 +1254,7 @@ public class StampManagement : MonoBehaviour {
 			Tiyokoparent3.transform.Find ("Rightitem").gameObject.SendMessage ("ColorUp");
 			Pretiyoko3number = -1;
 			Pretiyoko3Act = false;
+			Pretiyoko3.SetActive(false);
 		} else {
 			if (PrefabsStamp [MyNumber].name != "Text") {	
 				// Stamps behind the removed one move forward 1. Every stamp above the removed index

@@ -198,18 +198,24 @@ public class StickerTests : World
         Assert.Equal(0.6f, accessorie2.color.r, 3);
         Assert.Equal(15, sm.Tiyokonumber);
 
-        // Chick 1 goes behind the main chick and is deleted: the main chick stays at the front.
+        // Chick 1 goes behind the main chick and is binned: the main chick stays at the front,
+        // chick 1 goes off and the next drag on empty space moves the main chick.
         sm.SendMessage("LayerDown");
         Assert.Equal(new[] { 0, 15 }, new[] { sm.Tiyokonumber, sm.Pretiyoko1number });
-        sm.SendMessage("Delset");
+        sm.SendMessage("LayerLockChange");
+        Drag(Pos(sm.Pretiyoko1), Vector3.zero);
+        Drag(Vector3.zero, new Vector3(0, 4, 0));
+        EngineHost.Frame();
         Assert.Equal(new[] { 0, -1 }, new[] { sm.Tiyokonumber, sm.Pretiyoko1number });
         Assert.Equal(1f, accessorie2.color.r, 3);
+        Assert.False(sm.Pretiyoko1.activeSelf);
+        Drag(new Vector3(3, -2, 0), new Vector3(4, -2, 0));
+        Assert.Equal(new Vector3(-1, 2, 0), Pos(chick));
 
         // Fourteen ranks in front of the main chick: moving it up takes the sticker's place,
         // not that of the absent chick 1.
         for (int k = 0; k < 14; k++) sm.SendMessage("StampON", "Heart");
         EngineHost.Run(1f);
-        sm.SendMessage("LayerLockChange");
         EngineHost.Tap(Pos(chick));
         sm.SendMessage("LayerUp");
         Assert.Equal(new[] { 13, -1, 28 }, new[] { sm.Tiyokonumber, sm.Pretiyoko1number, sm.Layernumber[0] });
@@ -222,6 +228,10 @@ public class StickerTests : World
         Assert.Equal(1f, accessorie2b.color.r, 3);
         Assert.Empty(GameObject.FindGameObjectsWithTag("prefabsStamp"));
         Assert.Equal(new[] { 0, 0, -1 }, new[] { sm.i, sm.Tiyokonumber, sm.Pretiyoko2number });
+        // The same chick is added again after the clear, as the first time.
+        sm.SendMessage("TiyokoPrefab", -4);
+        EngineHost.Run(1f);
+        Assert.True(sm.Pretiyoko2.GetComponent<BoxCollider2D>().isTrigger);
         NoErrors();
     }
 
