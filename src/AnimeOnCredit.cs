@@ -56,6 +56,10 @@ public class AnimeOnCredit : MonoBehaviour
             yield return new WaitForSeconds(0.3f);
             Destroy(Credit);
             CreditCanvas.SetActive(false);
+            // Hands back what StartPopup.Popup took: the chick and the main buttons.
+            TiyokoObj.SendMessage("Cantrue");
+            ToDressUpButtom.SendMessage("ONchange");
+            ToStampButtom.SendMessage("ONchange");
         }   
     }
     /// <summary>

@@ -114,6 +114,9 @@ public class ScreensTests : World
         credit.WallMove = Go("WallMove");
         credit.WallMove.transform.SetParent(credit.CreditCanvas.transform);
         credit.CreditCanvas.SetActive(false);
+        credit.TiyokoObj = chick;
+        credit.ToDressUpButtom = popup.ToDressUpButtom;
+        credit.ToStampButtom = popup.ToStampButtom;
         return button;
     }
 
@@ -222,6 +225,9 @@ public class ScreensTests : World
         Assert.Equal(new Vector2(0, 0), At(credit.WallMove));
         Assert.Equal(0f, credit.Image.color.a, 3);
         Assert.True(credit.Credit == null);
+        Assert.True(credit.TiyokoObj.GetComponent<EventMotion>().Can);
+        Assert.True(credit.ToDressUpButtom.GetComponent<ButtomCS>().ON);
+        Assert.True(credit.ToStampButtom.GetComponent<ButtomCS>().ON);
         NoErrors();
     }
 }
