@@ -23,7 +23,8 @@ public class AddStamp : MonoBehaviour
 	//ボタンから送られてくる文章で格納
 	public void CancellationText(string NewStampText)
 	{
-		if(NewStampText != string.Empty)
+		// An empty text is kept too, so each text stays at its stamp's index.
+		if(NewStampText != null)
 		{
 			System.Array.Resize(ref ADStampText,ADStampText.Length + 1);  //文章の追加
 			ADStampText[ADStampText.Length - 1] = NewStampText;　　//文章をセット
@@ -33,8 +34,7 @@ public class AddStamp : MonoBehaviour
 	//格納したスタンプを配置
 	public void StampSet()
 	{
-		// Texts are paired by index, so ADStampText must be at least as long as ADStamp. A skipped
-		// empty text shifts the pairing.
+		// Texts are paired by index, so ADStampText must be at least as long as ADStamp.
 		for(int i = 0;i < ADStamp.Length;i++)  //配列の最後まで
 		{
         	GameObject newStamp = GameObject.Instantiate(OriginalStamp) as GameObject;　　//スタンプを生成

@@ -130,6 +130,19 @@ public class FeedingTests : World
     }
 
     [Fact]
+    public void J19_AStickerUnlockedWithAnEmptyTextKeepsItsTextAtItsIndex()
+    {
+        BuildFeeding();
+        var unrock = food.MainCamera.GetComponent<Unrock>();
+        unrock.AddStampText = new[] { "" };
+        unrock.FoodUnrock(0);
+        var adder = stickers.GetComponentInChildren<AddStamp>(true);
+        Assert.Equal(new[] { "Cake" }, adder.ADStamp);
+        Assert.Equal(new[] { "" }, adder.ADStampText);
+        NoErrors();
+    }
+
+    [Fact]
     public void AFoodDroppedOutsideTheMouthGoesBackToItsDish()
     {
         BuildFeeding();
