@@ -26,15 +26,16 @@ public class Updown : MonoBehaviour
         if (i == false)
         {
             tiyoko.SendMessage("checke1");
-            // Only the matching bool is set and neither is cleared; resetting them is left to the
-            // animator.
+            // The matching bool is set and the other one cleared.
             StampScrollViewanimator.SetBool("Scrolldown", true);
+            StampScrollViewanimator.SetBool("Scrollup", false);
             i = true;
         }
         else
         {
             tiyoko.SendMessage("checke0");
             StampScrollViewanimator.SetBool("Scrollup", true);
+            StampScrollViewanimator.SetBool("Scrolldown", false);
             i = false;
         }
     }

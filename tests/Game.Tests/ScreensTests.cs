@@ -82,6 +82,29 @@ public class ScreensTests : World
         NoErrors();
     }
 
+    [Fact]
+    public void J16_TheStickerListTogglesUpThenDownWithOneScrollBoolSet()
+    {
+        Updown list = null;
+        EngineHost.Build(() =>
+        {
+            list = Go("Listtoggle").AddComponent<Updown>();
+            list.objStampView = Go("StampScrollView", typeof(Animator));
+            list.tiyoko = Chick();
+            list.tiyoko.GetComponent<PinchInOut>().StampMG = Go("StampMG", typeof(StampManagement));
+        });
+        EngineHost.Frame();
+        var animator = list.objStampView.GetComponent<Animator>();
+
+        list.change();
+        Assert.True(animator.GetBool("Scrollup"));
+        list.change();
+        Assert.True(animator.GetBool("Scrolldown") && !animator.GetBool("Scrollup"));
+        list.change();
+        Assert.True(animator.GetBool("Scrollup") && !animator.GetBool("Scrolldown"));
+        NoErrors();
+    }
+
     static GameObject Chick()
     {
         var body = Go("nyuTiyoko", typeof(Animator));
