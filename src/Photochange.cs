@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 using System.IO;
 
 public class Photochange : MonoBehaviour {
@@ -14,14 +15,15 @@ public class Photochange : MonoBehaviour {
 	}
 	
 	//画像を変更する
-	public void PhotoSpriteChange (string fileName) {
+	public IEnumerator PhotoSpriteChange (string fileName) {
 
 		SpriteRenderer sr = gameObject.GetComponent<SpriteRenderer>();
 		//画像を読み込む
 		WWW www = new WWW ("file://" + fileName);
-		// The texture is read right after the request is created, without waiting for the load to
-		// finish.
+		// The texture is read once the load has finished, and the request is then released.
+		yield return www;
 		Texture2D tex = www.texture;
+		www.Dispose();
 		//Spriteを作る
 		sr.sprite = Sprite.Create(tex, new Rect(0, 0, tex.width, tex.height), new Vector2(0, 0));
 	}
@@ -44,7 +46,7 @@ public class Photochange : MonoBehaviour {
 		} else {
 			Developfream1920.SetActive(true);
 		}
-		PhotoSpriteChange(path);
+		StartCoroutine(PhotoSpriteChange(path));
 	}
 
 }
