@@ -41,9 +41,9 @@ public class Drag : MonoBehaviour
 	private void OnTriggerStay2D(Collider2D c) //ゴミ箱に当たった時の処理
 	{
 		
-		// GetMouseButtonUp is true only on the release frame, so the reset needs release while
-		// touching a "Non" object.
-		if (c.gameObject.tag == "Non" && Input.GetMouseButtonUp(0))  //ゴミ箱とのあたり判定を取りクリックを離した時
+		// This runs on physics steps, which may skip the release frame, so the button's state is
+		// read: the reset needs the button up while touching a "Non" object.
+		if (c.gameObject.tag == "Non" && !Input.GetMouseButton(0))  //ゴミ箱とのあたり判定を取りクリックを離した時
 		{
 			transform.position = basePoint;   //オブジェクトを元の座標に戻す
 		}
