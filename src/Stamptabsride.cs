@@ -59,8 +59,8 @@ public class Stamptabsride : MonoBehaviour
         {
             positon = 630;
         }
-        // A call during a slide starts a second coroutine, and both write anchoredPosition each
-        // frame.
+        // A call during a slide stops that slide first, so only one coroutine writes anchoredPosition.
+        StopCoroutine("StartSlidePanel");
         StartCoroutine("StartSlidePanel");
 
     }

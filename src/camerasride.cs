@@ -101,6 +101,7 @@ public class camerasride : MonoBehaviour
 			positon = 1050f;
 		}
 
+		StopCoroutine("StartSlidePanel");
 		StartCoroutine("StartSlidePanel");
 	}
 
