@@ -319,6 +319,7 @@ public class Stampselect : MonoBehaviour
                 SETprefabs[i].name = Part[i];
             }
 
+            System.Array.Resize(ref SETprefabs, Type2.Length);
             //スタンプの数リピート
             for (int j = 0; j < Type2.Length; j++)
             {
@@ -340,6 +341,7 @@ public class Stampselect : MonoBehaviour
                 SETprefabs[j].name = Part[j];
             }
 
+            System.Array.Resize(ref SETprefabs, Type3.Length);
             //スタンプの数リピート
             for (int k = 0; k < Type3.Length; k++)
             {
