@@ -9,6 +9,7 @@ using UnityEngine.UI;
 public class ChangeSlotSprite : MonoBehaviour {
 
     private string path;
+    private Sprite sprite;
 
     public void ChangeSprite(int slot)
     {
@@ -30,8 +31,10 @@ public class ChangeSlotSprite : MonoBehaviour {
         texture.filterMode = FilterMode.Bilinear;
         texture.LoadImage(bytes);
 
+        // The previous slot's texture and sprite are released before the new ones are shown.
+        if (sprite != null) { Destroy(sprite.texture); Destroy(sprite); }
         // The sprite rect uses the loaded size and a bottom-left pivot (Vector2.zero).
-        Image.sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), Vector2.zero);
+        sprite = Image.sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), Vector2.zero);
 
         yield return null;
     }

@@ -27,7 +27,7 @@ public class DustBoxFead : MonoBehaviour
 
         // Plays the sound and sends the box back to y 120 once a stamp is thrown away.
         gameObject.GetComponent<RectTransform>().DOAnchorPos(new Vector2(0, 120), 0.2f);
-        iTween.ValueTo(gameObject, iTween.Hash("from", (float)0, "to", (float)1, "time", 0.2f, "onupdate", "SetValue"));
+        iTween.ValueTo(gameObject, iTween.Hash("from", (float)1, "to", (float)0, "time", 0.2f, "onupdate", "SetValue"));
         iTween.ScaleTo(gameObject, iTween.Hash("x", (float)300, "y", (float)300, "time", 0.2f));
     }
     public void OutDustbox()
