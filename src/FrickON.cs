@@ -47,7 +47,7 @@ public class FrickON : MonoBehaviour
     {
 
         //フリック用の計算を入れる
-        float y = startPosition.y - endPosition.y;
+        float y = endPosition.y - startPosition.y;
 
         //計算した結果によって上下を判定する
         if (0 < y)

@@ -50,6 +50,41 @@ public class TitleTests : World
         NoErrors();
     }
 
+    [Fact]
+    public void J2_AReleaseBelowThePressIsUntouchAndAnUpwardSwipeStartsTheTitle()
+    {
+        FrickON frick = null;
+        EngineHost.Build(() =>
+        {
+            frick = new GameObject("FrickON").AddComponent<FrickON>();
+            frick.Startobj = new GameObject("Startobj", typeof(Animator), typeof(AnimatorOnStartobj));
+            frick.HideHK = new GameObject("HideHK", typeof(HideHK));
+            frick.HideHK.GetComponent<HideHK>().objHideHK = new GameObject("Band");
+            frick.ニュートラルnon = new GameObject("ニュートラルnon", typeof(breakNutoral));
+            frick.ニュートラルチヨコ = frick.TabToggle = frick.Screenshot = frick.UI = new GameObject("Anime", typeof(Animator), typeof(AnimatorOnStartobj));
+            frick.tiyokoObj = new GameObject("Tiyoko", typeof(tiyokomove), typeof(StampManagement), typeof(EventMotion));
+            var motion = frick.tiyokoObj.GetComponent<EventMotion>();
+            motion.tiyokobj = new GameObject("nyuTiyoko", typeof(Animator));
+            motion.StartMotion = motion.RandumMotion = new[] { "Idle" };
+            frick.tiyokoObj2 = new GameObject("Tiyoko2", typeof(tiyokomove2));
+        });
+        EngineHost.Frame();
+        var start = frick.Startobj.GetComponent<Animator>();
+
+        EngineHost.PointerDown(new Vector2(540, 1200)); EngineHost.Frame();
+        EngineHost.PointerMove(new Vector2(540, 600)); EngineHost.PointerUp(); EngineHost.Frame();
+        Assert.True(start.GetBool("untouch"));
+        Assert.False(start.GetBool("start"));
+
+        EngineHost.PointerDown(new Vector2(540, 600)); EngineHost.Frame();
+        EngineHost.PointerMove(new Vector2(540, 1200)); EngineHost.PointerUp(); EngineHost.Frame();
+        Assert.True(start.GetBool("start"));
+        Assert.True(frick.tiyokoObj.GetComponent<EventMotion>().Startcheck);
+        EngineHost.Run(1.1f);
+        Assert.True(frick == null);
+        NoErrors();
+    }
+
     /// <summary>A title chick as the scene holds it: Randam over its part objects, each pool one item.</summary>
     static Randam Chick(string name, GameObject camera)
     {
