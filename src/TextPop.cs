@@ -12,6 +12,7 @@ public class TextPop : MonoBehaviour
 
     public void PopUp() {
         // Alpha is reset here because wait left it at 0.
+        StopCoroutine("wait");
         color.r = 1;
         color.g = 1;
         color.b = 1;
