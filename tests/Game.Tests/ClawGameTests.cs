@@ -227,6 +227,23 @@ public class ClawGameTests : World
         NoErrors();
     }
 
+    [Fact]
+    public void J20_AClawCycleWhoseArmsMeetNoWallSweepsToXMinus13AndReturnsControl()
+    {
+        UnityEngine.Random.InitState(16);
+        PlayerPrefs.SetString("UFOGameTutorial", "1");
+        var game = BuildGame();
+        EngineHost.Frames(5);
+        Object.Destroy(GameObject.Find("CraneWall"));
+        game.PointBuy();
+        game.Move();
+        EngineHost.Frames(150); // charged to a height of 15, above the prize at 5
+        game.Stop();
+        Assert.Equal(-13f, RunTracking(game.Stage.GetComponent<Stage2Operation>().UFO, 36), 3);
+        Assert.True(game.GameCan); // the cycle ran to its end
+        NoErrors();
+    }
+
     static void SetAgo(string key, double minutes) => PlayerPrefs.SetString(key, DateTime.Now.AddMinutes(-minutes).ToBinary().ToString());
 
     [Fact]
@@ -237,6 +254,7 @@ public class ClawGameTests : World
         PlayerPrefs.SetString("SetRewardsItem0", "Non");
         PlayerPrefs.SetInt("ADPoint", 0);
         PlayerPrefs.SetInt("UnlockNoseonigiri1red", 1);
+        PlayerPrefs.SetFloat("OldGameVer", 2); // no version change: only the 65 minutes reroll the stage
         SetAgo("dt1", 65);
         SetAgo("dt3", 1);
         var game = BuildGame();
@@ -248,8 +266,8 @@ public class ClawGameTests : World
         Assert.False(game.StageClearObj.activeSelf);
 
         Restart();
-        PlayerPrefs.SetInt("ADPoint", 1);
-        SetAgo("dt3", 35);
+        PlayerPrefs.SetInt("ADPoint", 0);
+        SetAgo("dt3", 65); // two refills of 30 minutes are due
         game = BuildGame();
         EngineHost.Frames(5);
         Assert.Equal(2, game.ADPoint);
