@@ -249,9 +249,10 @@ public class Stage2Operation : MonoBehaviour
         iTween.MoveTo(LeftBall, iTween.Hash("x", -250, "time", 2, "easetype", "linear", "isLocal", true)); //移動
         iTween.ScaleTo(RightFoot, iTween.Hash("y", 1.9f, "time", 2, "easetype", "linear"));
         iTween.ScaleTo(LeftFoot, iTween.Hash("y", 1.9f, "time", 2, "easetype", "linear"));
-        // Waits until the saucer reaches x = -13 or until TweenKill sets Stop. Stop is cleared
-        // after the loop so the next run of Brake starts fresh.
-        while (UFO.transform.localPosition.x > -13.0f)
+        // Waits until the saucer reaches x = -13 (a linear tween from a fractional x may end a
+        // rounding step short of it) or until TweenKill sets Stop. Stop is cleared after the loop
+        // so the next run of Brake starts fresh.
+        while (UFO.transform.localPosition.x > -13.0f && !Mathf.Approximately(UFO.transform.localPosition.x, -13.0f))
         {
             yield return 0;
             if(Stop == true)
@@ -294,7 +295,7 @@ public class Stage2Operation : MonoBehaviour
 
 		iTween.MoveTo(UFO, iTween.Hash("x", 8, "speed", 3, "easetype", "linear")); //移動
 		//UFOが所定の位置に付くまで待機
-		while (UFO.transform.localPosition.x != 8) {
+		while (!Mathf.Approximately(UFO.transform.localPosition.x, 8)) {
 			yield return 0;
 		}
 		yield return new WaitForSeconds (0.5f);
@@ -306,7 +307,7 @@ public class Stage2Operation : MonoBehaviour
         iTween.MoveTo(UFO, iTween.Hash("y", -18, "speed", 4, "easetype", "linear")); //移動
 		yield return new WaitForSeconds (1.0f);
 		//UFOが画面戻るまで待機
-		while (UFO.transform.localPosition.y != -18) {
+		while (!Mathf.Approximately(UFO.transform.localPosition.y, -18)) {
 			yield return 0;
 		}
         iTween.Stop(UFO);
