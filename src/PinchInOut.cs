@@ -564,16 +564,16 @@ public void StampReset()
 /// </summary>
 public void StampRrall()
 {
-	Vector3 scale = map.transform.eulerAngles ;
-        scale.z -= 5f;
-    iTween.RotateTo(map, iTween.Hash("z", scale.z, "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
+	Vector3 angles = map.transform.eulerAngles ;
+        angles.z -= 5f;
+    iTween.RotateTo(map, iTween.Hash("z", angles.z, "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
 }
 
 public void StampLrall()
 {
-	Vector3 scale = map.transform.eulerAngles ;
-        scale.z += 5f;
-    iTween.RotateTo(map, iTween.Hash("z", scale.z, "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
+	Vector3 angles = map.transform.eulerAngles ;
+        angles.z += 5f;
+    iTween.RotateTo(map, iTween.Hash("z", angles.z, "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
 }
 
 /// <summary>
@@ -581,30 +581,30 @@ public void StampLrall()
 /// </summary>
 public void StampRight()
 {
-	Vector3 scale = map.transform.position ;
-        scale.x += 1f;
-    iTween.MoveTo(map, iTween.Hash("position", new Vector3(scale.x,scale.y, 0), "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
+	Vector3 position = map.transform.position ;
+        position.x += 1f;
+    iTween.MoveTo(map, iTween.Hash("position", new Vector3(position.x,position.y, 0), "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
 }
 
 public void StampLeft()
 {
-	Vector3 scale = map.transform.position ;
-        scale.x -= 1f;
-    iTween.MoveTo(map, iTween.Hash("position", new Vector3(scale.x,scale.y, 0), "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
+	Vector3 position = map.transform.position ;
+        position.x -= 1f;
+    iTween.MoveTo(map, iTween.Hash("position", new Vector3(position.x,position.y, 0), "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
 }
 
 public void StampDown()
 {
-	Vector3 scale = map.transform.position ;
-        scale.y -= 1f;
-    iTween.MoveTo(map, iTween.Hash("position", new Vector3(scale.x,scale.y, 0), "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
+	Vector3 position = map.transform.position ;
+        position.y -= 1f;
+    iTween.MoveTo(map, iTween.Hash("position", new Vector3(position.x,position.y, 0), "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
 }
 
 public void StampUp()
 {
-	Vector3 scale = map.transform.position ;
-        scale.y += 1f;
-    iTween.MoveTo(map, iTween.Hash("position", new Vector3(scale.x,scale.y, 0), "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
+	Vector3 position = map.transform.position ;
+        position.y += 1f;
+    iTween.MoveTo(map, iTween.Hash("position", new Vector3(position.x,position.y, 0), "time", 0.15f, "easeType", iTween.EaseType.easeOutQuint));
 }
 
 public void StampZoomin()
