@@ -381,9 +381,9 @@ if (ALLchecke == 1)
 /// Selecting a piece makes it the target of all gestures and buttons; a zero offset avoids a jump
 /// on the first drag frame.
 /// </summary>
-public void changepinch(GameObject number)
+public void changepinch(GameObject target)
 {
-map= number;
+map= target;
 offset = new Vector3(0,0,0);
 }
 
@@ -444,9 +444,9 @@ map= tiyoko;
 
 
 
-public void NumberName(int a)
+public void NumberName(int number)
 {
-	MyNumber = a;
+	MyNumber = number;
 }
 
 
