@@ -1219,7 +1219,7 @@ public class Stage2Operation : MonoBehaviour
 		// walls start moving together.
 		iTween.MoveTo(Floor1, iTween.Hash("x",-30,"time", 2, "delay", 1.2f)); //移動
 		// A second wall is cloned at x = 40, and both walls are told to move.
-		GameObject WallInst = (GameObject)Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
+		GameObject WallInst = Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
  		yield return new WaitForSeconds(1.2f);
 		Wall.SendMessage("WallMoveON");
 		WallInst.SendMessage("WallMoveON");
@@ -1265,7 +1265,7 @@ public class Stage2Operation : MonoBehaviour
 		text.SendMessage("PopDown");
 		iTween.MoveTo(UFO, iTween.Hash("x",40,"time", 2, "easeType", iTween.EaseType.easeInBack)); //移動
 		iTween.MoveTo(Floor1, iTween.Hash("x",-30,"time", 2, "delay", 1.2f)); //移動
-		GameObject WallInst = (GameObject)Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
+		GameObject WallInst = Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
  		yield return new WaitForSeconds(1.2f);
 		Wall.SendMessage("WallMoveON");
 		WallInst.SendMessage("WallMoveON");
@@ -1315,7 +1315,7 @@ public class Stage2Operation : MonoBehaviour
 		UFO.SetActive (false);
 		Floor1.SetActive (false);
 		//壁生成する
-		GameObject WallInst = (GameObject)Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
+		GameObject WallInst = Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
 		Wall.SendMessage("WallMoveON");
 		WallInst.SendMessage("WallMoveON");
 	}
