@@ -85,7 +85,7 @@ public class Stage2Operation : MonoBehaviour
 	//ゲーム始動マスター
 	private GameObject[] GameMaster;
 	//SPRITEMask用値
-	private SpriteRenderer svgRenderer;
+	private SpriteRenderer spRenderer;
 	//パーティクル
 	public ParticleSystem ParticleBeam;
 	//UFOのアニメ
@@ -135,7 +135,7 @@ public class Stage2Operation : MonoBehaviour
 
 		//アニメ格納
 		UFOAnimator = UFO.GetComponent<Animator> ();
-		svgRenderer = TutorialSprite.GetComponent<SpriteRenderer>();
+		spRenderer = TutorialSprite.GetComponent<SpriteRenderer>();
 		// Both effects start stopped. Brake plays the beam particles, and the confetti is left to
 		// be played elsewhere.
 		ParticleBeam.Stop ();
@@ -1326,6 +1326,6 @@ public class Stage2Operation : MonoBehaviour
 	/// </summary>
 	void ValueChange(float alpha)
 	{
-		svgRenderer.color = new Color(0,0,0,alpha);
+		spRenderer.color = new Color(0,0,0,alpha);
 	}
 }
