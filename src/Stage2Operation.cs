@@ -85,7 +85,7 @@ public class Stage2Operation : MonoBehaviour
 	//ゲーム始動マスター
 	private GameObject[] GameMaster;
 	//SPRITEMask用値
-	private SpriteRenderer svgRenderer;
+	private SpriteRenderer spRenderer;
 	//パーティクル
 	public ParticleSystem ParticleBeam;
 	//UFOのアニメ
@@ -135,7 +135,7 @@ public class Stage2Operation : MonoBehaviour
 
 		//アニメ格納
 		UFOAnimator = UFO.GetComponent<Animator> ();
-		svgRenderer = TutorialSprite.GetComponent<SpriteRenderer>();
+		spRenderer = TutorialSprite.GetComponent<SpriteRenderer>();
 		// Both effects start stopped. Brake plays the beam particles, and the confetti is left to
 		// be played elsewhere.
 		ParticleBeam.Stop ();
@@ -1219,7 +1219,7 @@ public class Stage2Operation : MonoBehaviour
 		// walls start moving together.
 		iTween.MoveTo(Floor1, iTween.Hash("x",-30,"time", 2, "delay", 1.2f)); //移動
 		// A second wall is cloned at x = 40, and both walls are told to move.
-		GameObject WallInst = (GameObject)Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
+		GameObject WallInst = Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
  		yield return new WaitForSeconds(1.2f);
 		Wall.SendMessage("WallMoveON");
 		WallInst.SendMessage("WallMoveON");
@@ -1265,7 +1265,7 @@ public class Stage2Operation : MonoBehaviour
 		text.SendMessage("PopDown");
 		iTween.MoveTo(UFO, iTween.Hash("x",40,"time", 2, "easeType", iTween.EaseType.easeInBack)); //移動
 		iTween.MoveTo(Floor1, iTween.Hash("x",-30,"time", 2, "delay", 1.2f)); //移動
-		GameObject WallInst = (GameObject)Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
+		GameObject WallInst = Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
  		yield return new WaitForSeconds(1.2f);
 		Wall.SendMessage("WallMoveON");
 		WallInst.SendMessage("WallMoveON");
@@ -1315,7 +1315,7 @@ public class Stage2Operation : MonoBehaviour
 		UFO.SetActive (false);
 		Floor1.SetActive (false);
 		//壁生成する
-		GameObject WallInst = (GameObject)Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
+		GameObject WallInst = Instantiate(Wall, new Vector2(40,0), Wall.transform.rotation);
 		Wall.SendMessage("WallMoveON");
 		WallInst.SendMessage("WallMoveON");
 	}
@@ -1326,6 +1326,6 @@ public class Stage2Operation : MonoBehaviour
 	/// </summary>
 	void ValueChange(float alpha)
 	{
-		svgRenderer.color = new Color(0,0,0,alpha);
+		spRenderer.color = new Color(0,0,0,alpha);
 	}
 }
