@@ -96,7 +96,7 @@ public class Stampselect : MonoBehaviour
         for (int i = 0; i < StampType.Length; i++)
         {
             //プレハブ生成
-            prefabs[i] = (GameObject)Instantiate(Original);
+            prefabs[i] = Instantiate(Original);
 
             // プレハブを生成したらそこで親を設定する。
             prefabs[i].transform.SetParent(parentObject.transform);
@@ -158,7 +158,7 @@ public class Stampselect : MonoBehaviour
             for (int j = StampType.Length; j < (StampType.Length + ADDStampType.Length); j++)
             {
                 //プレハブ生成
-                prefabs[j] = (GameObject)Instantiate(Original);
+                prefabs[j] = Instantiate(Original);
                 prefabs[j].transform.SetParent(parentObject.transform);
                 prefabs[j].SetActive(true);
 
@@ -301,7 +301,7 @@ public class Stampselect : MonoBehaviour
             for (int i = 0; i < Type1.Length; i++)
             {
                 //プレハブ生成
-                SETprefabs[i] = (GameObject)Instantiate(SETOriginal);
+                SETprefabs[i] = Instantiate(SETOriginal);
                 // プレハブを生成したら親を設定
                 SETprefabs[i].transform.SetParent(parentTiyoko1.transform);
                 SETprefabs[i].SetActive(true);
@@ -325,7 +325,7 @@ public class Stampselect : MonoBehaviour
             {
                 // SETprefabs is reused here and its slots are overwritten. The first set's objects
                 // live on under their parent and are still found later through their tag.
-                SETprefabs[j] = (GameObject)Instantiate(SETOriginal);
+                SETprefabs[j] = Instantiate(SETOriginal);
                 SETprefabs[j].transform.SetParent(parentTiyoko2.transform);
                 SETprefabs[j].SetActive(true);
 
@@ -346,7 +346,7 @@ public class Stampselect : MonoBehaviour
             for (int k = 0; k < Type3.Length; k++)
             {
                 //プレハブ生成
-                SETprefabs[k] = (GameObject)Instantiate(SETOriginal);
+                SETprefabs[k] = Instantiate(SETOriginal);
                 SETprefabs[k].transform.SetParent(parentTiyoko3.transform);
                 SETprefabs[k].SetActive(true);
 
