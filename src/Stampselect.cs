@@ -80,7 +80,7 @@ public class Stampselect : MonoBehaviour
     /// <summary>
     /// Sent as the SetColor value for each stamp in Start, and never changed in the shown code.
     /// </summary>
-    private string A = string.Empty;
+    private string StampColor = string.Empty;
 
     //スタンプのプレハブ生成用プレハブ取得・生成
     /// <summary>
@@ -429,7 +429,7 @@ public class Stampselect : MonoBehaviour
                 // Part, type and color are sent as three separate messages per stamp, in that
                 // order, so GameMaster must take them in that same order.
                 GameMaster.SendMessage("SetType", ADDStampType[j]);
-                GameMaster.SendMessage("SetColor", A);
+                GameMaster.SendMessage("SetColor", StampColor);
             }
         }
         //用コード終了
