@@ -424,23 +424,23 @@ public class GameOperation : MonoBehaviour
                 RewardsParts[a] = null;
                 RewardsColor[a] = null;
 
-                List<String> strlist = new List<string>(RewardsClass);
-                List<String> strlist2 = new List<string>(RewardsType);
-                List<String> strlist3 = new List<string>(RewardsItem);
-                List<String> strlist4 = new List<string>(RewardsParts);
-                List<String> strlist5 = new List<string>(RewardsColor);
+                List<String> classList = new List<string>(RewardsClass);
+                List<String> typeList = new List<string>(RewardsType);
+                List<String> itemList = new List<string>(RewardsItem);
+                List<String> partsList = new List<string>(RewardsParts);
+                List<String> colorList = new List<string>(RewardsColor);
                 // List.Remove drops only the first null, which is the one set just above, so each
                 // array loses exactly one entry.
-                strlist.Remove(null);
-                strlist2.Remove(null);
-                strlist3.Remove(null);
-                strlist4.Remove(null);
-                strlist5.Remove(null);
-                RewardsClass = strlist.ToArray();
-                RewardsType = strlist2.ToArray();
-                RewardsItem = strlist3.ToArray();
-                RewardsParts = strlist4.ToArray();
-                RewardsColor = strlist5.ToArray();
+                classList.Remove(null);
+                typeList.Remove(null);
+                itemList.Remove(null);
+                partsList.Remove(null);
+                colorList.Remove(null);
+                RewardsClass = classList.ToArray();
+                RewardsType = typeList.ToArray();
+                RewardsItem = itemList.ToArray();
+                RewardsParts = partsList.ToArray();
+                RewardsColor = colorList.ToArray();
                 // The next entry has slid into slot a, so it is checked next.
                 a--;
             }
