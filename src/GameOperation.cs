@@ -636,9 +636,9 @@ public class GameOperation : MonoBehaviour
         ));
     }
 
-    void SetValue(float alpha)
+    void SetValue(float pitch)
     {
-        this.gameObject.GetComponent<AudioSource>().pitch = alpha;
+        this.gameObject.GetComponent<AudioSource>().pitch = pitch;
     }
     public void SEStop()
     {
