@@ -672,50 +672,50 @@ public class StampManagement : MonoBehaviour {
 				if (PrefabsStamp [MyNumber].name != "Text") {	
 					// Saves the stamp's old rank. Every item with a smaller rank moves back 1 to
 					// fill the slot the stamp leaves at the front.
-					var pekemon2 = Layernumber [MyNumber];
+					var oldLayernumber = Layernumber [MyNumber];
 					Layernumber [MyNumber] = 0;
 					for (var h= i-1; h>=0;h--){
 						if (h != MyNumber) {
 							// Characters are compared on their front rank. A character whose front
-							// rank is below pekemon2 moves back one.
-							if (pekemon2 > Layernumber [h]) {
+							// rank is below oldLayernumber moves back one.
+							if (oldLayernumber > Layernumber [h]) {
 								Layernumber [h] = Layernumber [h] + 1;
 							}
 						}
 					}
-					if (Tiyokonumber < pekemon2) {
+					if (Tiyokonumber < oldLayernumber) {
 						Tiyokonumber = Tiyokonumber + 1;
 					}
-					if (Pretiyoko1number < pekemon2 && Pretiyoko1Act == true) {
+					if (Pretiyoko1number < oldLayernumber && Pretiyoko1Act == true) {
 						Pretiyoko1number = Pretiyoko1number + 1;
 					}
-					if (Pretiyoko2number < pekemon2 && Pretiyoko2Act == true) {
+					if (Pretiyoko2number < oldLayernumber && Pretiyoko2Act == true) {
 						Pretiyoko2number = Pretiyoko2number + 1;
 					}
-					if (Pretiyoko3number < pekemon2 && Pretiyoko3Act == true) {
+					if (Pretiyoko3number < oldLayernumber && Pretiyoko3Act == true) {
 						Pretiyoko3number = Pretiyoko3number + 1;
 					}
 				} else {
 					// Same as above for a text label, with a step of 2 for its two ranks.
-					var pekemon3 = Layernumber [MyNumber];
+					var oldLayernumber = Layernumber [MyNumber];
 					Layernumber[MyNumber] = 0;
 					for (var i2 = i - 1;i2 >= 0;i2--) {
 						if (i2 != MyNumber) {
-							if (pekemon3 > Layernumber [i2]) {
+							if (oldLayernumber > Layernumber [i2]) {
 								Layernumber[i2] = Layernumber[i2] + 2;
 							}
 						}
 					}
-					if (Tiyokonumber < pekemon3) {
+					if (Tiyokonumber < oldLayernumber) {
 						Tiyokonumber = Tiyokonumber + 2;
 					}
-					if (Pretiyoko1number < pekemon3 && Pretiyoko1Act == true) {
+					if (Pretiyoko1number < oldLayernumber && Pretiyoko1Act == true) {
 						Pretiyoko1number = Pretiyoko1number + 2;
 					}
-					if (Pretiyoko2number < pekemon3 && Pretiyoko2Act == true) {
+					if (Pretiyoko2number < oldLayernumber && Pretiyoko2Act == true) {
 						Pretiyoko2number = Pretiyoko2number + 2;
 					}
-					if (Pretiyoko3number < pekemon3 && Pretiyoko3Act == true) {
+					if (Pretiyoko3number < oldLayernumber && Pretiyoko3Act == true) {
 						Pretiyoko3number = Pretiyoko3number + 2;
 					}
 				}
