@@ -159,7 +159,7 @@ public class Partsselect : MonoBehaviour
         for (int i = 0; i < ADDType.Length; i++)
         {
             // The unlock keys below use "Accessorie" in place of "Accessorie2", as Partschange does.
-            string Parts = this.Parts == "Accessorie2" ? "Accessorie" : this.Parts;
+            string PartsKind = Parts == "Accessorie2" ? "Accessorie" : Parts;
             // Only the first 41 ADDType entries are checked; entries past index 40 match no branch
             // and are skipped.
             if (i == 0)
@@ -167,7 +167,7 @@ public class Partsselect : MonoBehaviour
                 for (int j = 0; j < ADDColor00.Length; j++)
                 {
                     // Only whether the key exists is checked; the stored value is never read.
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor00[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor00[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor00[j]);
                 }
             }
@@ -175,7 +175,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor01.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor01[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor01[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor01[j]);
                 }
             }
@@ -183,7 +183,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor02.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor02[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor02[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor02[j]);
                 }
             }
@@ -191,7 +191,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor03.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor03[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor03[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor03[j]);
                 }
             }
@@ -199,7 +199,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor04.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor04[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor04[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor04[j]);
                 }
             }
@@ -207,7 +207,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor05.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor05[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor05[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor05[j]);
                 }
             }
@@ -215,7 +215,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor06.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor06[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor06[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor06[j]);
                 }
             }
@@ -223,7 +223,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor07.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor07[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor07[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor07[j]);
                 }
             }
@@ -231,7 +231,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor08.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor08[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor08[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor08[j]);
                 }
             }
@@ -239,7 +239,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor09.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor09[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor09[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor09[j]);
                 }
             }
@@ -247,7 +247,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor10.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor10[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor10[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor10[j]);
                 }
             }
@@ -255,7 +255,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor11.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor11[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor11[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor11[j]);
                 }
             }
@@ -263,7 +263,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor12.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor12[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor12[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor12[j]);
                 }
             }
@@ -271,7 +271,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor13.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor13[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor13[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor13[j]);
                 }
             }
@@ -279,7 +279,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor14.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor14[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor14[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor14[j]);
                 }
             }
@@ -287,7 +287,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor15.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor15[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor15[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor15[j]);
                 }
             }
@@ -295,7 +295,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor16.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor16[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor16[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor16[j]);
                 }
             }
@@ -303,7 +303,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor17.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor17[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor17[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor17[j]);
                 }
             }
@@ -311,7 +311,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor18.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor18[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor18[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor18[j]);
                 }
             }
@@ -319,7 +319,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor19.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor19[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor19[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor19[j]);
                 }
             }
@@ -327,7 +327,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor20.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor20[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor20[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor20[j]);
                 }
             }
@@ -335,7 +335,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor21.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor21[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor21[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor21[j]);
                 }
             }
@@ -343,7 +343,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor22.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor22[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor22[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor22[j]);
                 }
             }
@@ -351,7 +351,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor23.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor23[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor23[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor23[j]);
                 }
             }
@@ -359,7 +359,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor24.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor24[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor24[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor24[j]);
                 }
             }
@@ -367,7 +367,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor25.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor25[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor25[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor25[j]);
                 }
             }
@@ -375,7 +375,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor26.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor26[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor26[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor26[j]);
                 }
             }
@@ -383,7 +383,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor27.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor27[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor27[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor27[j]);
                 }
             }
@@ -391,7 +391,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor28.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor28[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor28[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor28[j]);
                 }
             }
@@ -399,7 +399,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor29.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor29[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor29[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor29[j]);
                 }
             }
@@ -407,7 +407,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor30.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor30[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor30[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor30[j]);
                 }
             }
@@ -415,7 +415,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor31.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor31[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor31[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor31[j]);
                 }
             }
@@ -423,7 +423,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor32.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor32[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor32[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor32[j]);
                 }
             }
@@ -431,7 +431,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor33.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor33[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor33[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor33[j]);
                 }
             }
@@ -439,7 +439,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor34.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor34[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor34[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor34[j]);
                 }
             }
@@ -447,7 +447,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor35.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor35[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor35[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor35[j]);
                 }
             }
@@ -455,7 +455,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor36.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor36[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor36[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor36[j]);
                 }
             }
@@ -463,7 +463,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor37.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor37[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor37[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor37[j]);
                 }
             }
@@ -471,7 +471,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor38.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor38[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor38[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor38[j]);
                 }
             }
@@ -479,7 +479,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor39.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor39[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor39[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor39[j]);
                 }
             }
@@ -487,7 +487,7 @@ public class Partsselect : MonoBehaviour
             {
                 for (int j = 0; j < ADDColor40.Length; j++)
                 {
-                    if (PlayerPrefs.HasKey("Unlock" + Parts + ADDType[i] + ADDColor40[j]))
+                    if (PlayerPrefs.HasKey("Unlock" + PartsKind + ADDType[i] + ADDColor40[j]))
                         Randam.SendMessage("ADDRandomItem", ADDType[i] + ADDColor40[j]);
                 }
             }
