@@ -271,7 +271,7 @@ public class Randam : MonoBehaviour {
     		StartCoroutine(BlureON());
     		// A fresh sparkle is spawned per reroll with the prefab's own rotation; this script
     		// never destroys it.
-    		GameObject obj = Instantiate(ShinyStar,Vector3.zero,ShinyStar.transform.rotation) as GameObject;
+    		GameObject obj = Instantiate(ShinyStar,Vector3.zero,ShinyStar.transform.rotation);
             obj.SetActive(true);
             
     	}
