@@ -39,14 +39,14 @@ public class Effectmove : MonoBehaviour
         {
             acs = acsd;
 
-            Vector3 a = Stampobj01.transform.localScale;
+            Vector3 scale = Stampobj01.transform.localScale;
             // The ring is made 3 units wider than the stamp's x scale, so a stamp at scale 1 gets
             // a ring at 4.
-            a.x = a.x + 3.0f;
+            scale.x = scale.x + 3.0f;
             // y copies the enlarged x so the ring stays circular even on a stamp with unequal x
             // and y scale; z keeps the stamp's value.
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
 
             // The "Circle" bool is only ever set to true here, so the animator has to clear it
             // itself before it can play again on a later selection.
@@ -55,102 +55,102 @@ public class Effectmove : MonoBehaviour
         if (acsd =="02")
         {
             acs = acsd;
-            Vector3 a = Stampobj02.transform.localScale;
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            Vector3 scale = Stampobj02.transform.localScale;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
 
             animator.SetBool("Circle", true);
         }
         if (acsd == "03")
         {
             acs = acsd;
-            Vector3 a = Stampobj03.transform.localScale;
+            Vector3 scale = Stampobj03.transform.localScale;
 
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
 
             animator.SetBool("Circle", true);
         }
         if (acsd == "04")
         {
             acs = acsd;
-            Vector3 a = Stampobj04.transform.localScale;
+            Vector3 scale = Stampobj04.transform.localScale;
 
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
             animator.SetBool("Circle", true);
         }
         if (acsd == "05")
         {
             acs = acsd;
-            Vector3 a = Stampobj05.transform.localScale;
+            Vector3 scale = Stampobj05.transform.localScale;
 
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
             animator.SetBool("Circle", true);
         }
         if (acsd == "06")
         {
             acs = acsd;
-            Vector3 a = Stampobj06.transform.localScale;
+            Vector3 scale = Stampobj06.transform.localScale;
 
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
             animator.SetBool("Circle", true);
         }
         if (acsd == "07")
         {
             acs = acsd;
-            Vector3 a = Stampobj07.transform.localScale;
+            Vector3 scale = Stampobj07.transform.localScale;
 
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
             animator.SetBool("Circle", true);
         }
         if (acsd == "08")
         {
             acs = acsd;
-            Vector3 a = Stampobj08.transform.localScale;
+            Vector3 scale = Stampobj08.transform.localScale;
 
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
             animator.SetBool("Circle", true);
         }
         if (acsd == "09")
         {
             acs = acsd;
-            Vector3 a = Stampobj09.transform.localScale;
+            Vector3 scale = Stampobj09.transform.localScale;
 
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
             animator.SetBool("Circle", true);
         }
         if (acsd == "10")
         {
             acs = acsd;
-            Vector3 a = Stampobj10.transform.localScale;
+            Vector3 scale = Stampobj10.transform.localScale;
 
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
             animator.SetBool("Circle", true);
         }
         if (acsd == "tiyoko")
         {
             acs = acsd;
-            Vector3 a = tiyoko.transform.localScale;
+            Vector3 scale = tiyoko.transform.localScale;
 
-            a.x = a.x + 3.0f;
-            a.y = a.x;
-            this.gameObject.transform.localScale = a;
+            scale.x = scale.x + 3.0f;
+            scale.y = scale.x;
+            this.gameObject.transform.localScale = scale;
             animator.SetBool("Circle", true);
         }
     }
