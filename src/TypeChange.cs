@@ -109,7 +109,7 @@ public class TypeChange : MonoBehaviour
         // load the texture
         if (Parts == "Accessorie2")
         {
-            var resReq = (ResourceRequest)Resources.LoadAsync<SVGAsset>("Icon/IconAccessorie" + Type);
+            var resReq = Resources.LoadAsync<SVGAsset>("Icon/IconAccessorie" + Type);
 
             // wait until it a is done loading
             while (!resReq.isDone)
@@ -121,7 +121,7 @@ public class TypeChange : MonoBehaviour
         }
         else
         {
-            var resReq = (ResourceRequest)Resources.LoadAsync<SVGAsset>("Icon/Icon" + Parts + Type);
+            var resReq = Resources.LoadAsync<SVGAsset>("Icon/Icon" + Parts + Type);
 
             // wait until it a is done loading
             while (!resReq.isDone)
