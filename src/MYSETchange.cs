@@ -9,7 +9,7 @@ public class MYSETchange : MonoBehaviour
     public string Part, Type;
     public void change(string type)
     {
-        var a = gameObject.GetComponent<SVGImporter.SVGRenderer>();
+        var renderer = gameObject.GetComponent<SVGImporter.SVGRenderer>();
         // Same path rule as the background load: "Accessorie2" uses "SVG/Accessorie" + type, and
         // every other part uses "SVG/" + Part + type, e.g. Part "Bangs" with type "3" gives
         // "SVG/Bangs3".
@@ -30,8 +30,7 @@ public class MYSETchange : MonoBehaviour
     /// </summary>
     public void changeLayerName(string LayerName)
     {
-        var a = gameObject.GetComponent<SVGImporter.SVGRenderer>();
-        a.sortingLayerName = LayerName;
+        gameObject.GetComponent<SVGImporter.SVGRenderer>().sortingLayerName = LayerName;
     }
 
     /// <summary>
