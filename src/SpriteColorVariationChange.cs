@@ -49,10 +49,9 @@ public class SpriteColorVariationChange : MonoBehaviour
 
     public void SpriteColorChange(string Colored) {
         Color = Colored;
-        var v = this.GetComponent<SVGImage>();
         // The icon asset is loaded from Resources/Icon/Color/ under the colour name. A missing
         // asset loads as null and leaves the image empty.
-        v.vectorGraphics = Resources.Load<SVGAsset>("Icon/Color/" + Color);
+        this.GetComponent<SVGImage>().vectorGraphics = Resources.Load<SVGAsset>("Icon/Color/" + Color);
     }
 
     public void ColorChange() {
