@@ -29,12 +29,12 @@ public class ClassChange : MonoBehaviour
 
 
         
-        Vector3 LS = transform.lossyScale;
-        Vector3 LS2 = transform.localScale;
+        Vector3 lossyScale = transform.lossyScale;
+        Vector3 localScale = transform.localScale;
         // Divides out the inherited scale so lossyScale ends near defaultScale on every axis.
         // Example: localScale 1, lossyScale 4 gives 1/4*2 = 0.5. A zero lossyScale axis divides by
         // zero.
-        transform.localScale = new Vector3(LS2.x / LS.x * defaultScale, LS2.y / LS.y * defaultScale, LS2.z / LS.z * defaultScale);
+        transform.localScale = new Vector3(localScale.x / lossyScale.x * defaultScale, localScale.y / lossyScale.y * defaultScale, localScale.z / lossyScale.z * defaultScale);
     }
 
 }
