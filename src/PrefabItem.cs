@@ -15,7 +15,7 @@ public class PrefabItem : MonoBehaviour
 	// パーツ名
 	public string Parts;
 
-	private int i;
+	private int itemNumber;
 
 	// Use this for initialization
 	void Start()
@@ -27,9 +27,9 @@ public class PrefabItem : MonoBehaviour
     {
 		Parts = Partsed;
 
-		// i counts PartsSet calls since the last PrefabEnd and is sent to playanime as the icon's
-		// order number.
-		i++;
+		// itemNumber counts PartsSet calls since the last PrefabEnd and is sent to playanime as the
+		// icon's order number.
+		itemNumber++;
     }
 
 	//　ここ変数がガバガバになるけど宣言しなかったら型変換が面倒
@@ -51,7 +51,7 @@ public class PrefabItem : MonoBehaviour
 
 			gobj.tag = "NewItem";
 			// The clone needs a playanime receiver; SendMessage reports an error otherwise.
-			gobj.SendMessage("playanime", i);
+			gobj.SendMessage("playanime", itemNumber);
 
 			//　svgに変換かけるやつ。　貼り替えるために呼び出し。
 			SVGRenderer _svgRenderer = gobj.GetComponent<SVGRenderer>();
@@ -85,7 +85,7 @@ public class PrefabItem : MonoBehaviour
 			gobj.transform.parent = Item.transform;
 
 			gobj.tag = "NewItem";
-			gobj.SendMessage("playanime", i);
+			gobj.SendMessage("playanime", itemNumber);
 
 			//　svgに変換かけるやつ。　貼り替えるために呼び出し。
 			SVGRenderer _svgRenderer = gobj.GetComponent<SVGRenderer>();
@@ -103,16 +103,16 @@ public class PrefabItem : MonoBehaviour
 	{
 		// Matches every NewItem object in the scene, including icons spawned by Unrock, not only
 		// this component's.
-		GameObject[] gameObject = GameObject.FindGameObjectsWithTag("NewItem");
+		GameObject[] newItems = GameObject.FindGameObjectsWithTag("NewItem");
 
 		//結果に対して処理
 
-		for (int i = 0; i < gameObject.Length; i++)
+		for (int i = 0; i < newItems.Length; i++)
 		{
-			Destroy(gameObject[i]);
+			Destroy(newItems[i]);
 		}
 
-		// iの中を初期化
-		i = 0;
+		// itemNumberの中を初期化
+		itemNumber = 0;
 	}
 }
