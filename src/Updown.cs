@@ -2,15 +2,15 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Toggles the stamp scroll view up or down. i is true while the view is down, which is also the
-/// start state.
+/// Toggles the stamp scroll view up or down. down is true while the view is down, which is also
+/// the start state.
 /// </summary>
 public class Updown : MonoBehaviour
 {
 
     public GameObject objStampView;
     public GameObject tiyoko;
-    private bool i = true;
+    private bool down = true;
     private Animator StampScrollViewanimator;
     // Use this for initialization
     void Start()
@@ -23,20 +23,20 @@ public class Updown : MonoBehaviour
     /// </summary>
     public void change()
     {
-        if (i == false)
+        if (down == false)
         {
             tiyoko.SendMessage("checke1");
             // The matching bool is set and the other one cleared.
             StampScrollViewanimator.SetBool("Scrolldown", true);
             StampScrollViewanimator.SetBool("Scrollup", false);
-            i = true;
+            down = true;
         }
         else
         {
             tiyoko.SendMessage("checke0");
             StampScrollViewanimator.SetBool("Scrollup", true);
             StampScrollViewanimator.SetBool("Scrolldown", false);
-            i = false;
+            down = false;
         }
     }
 }
