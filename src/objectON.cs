@@ -9,7 +9,7 @@ public class objectON : MonoBehaviour
 
     // ゲームオブジェクト格納
     public GameObject obj;
-    private int i;
+    private int onoff;
 
     public void ON()
     {
@@ -21,16 +21,16 @@ public class objectON : MonoBehaviour
     }
     public void ColliderChange()
     {
-        // i starts at zero, so the first call enables the collider and the second disables it.
-        if (i == 0)
+        // onoff starts at zero, so the first call enables the collider and the second disables it.
+        if (onoff == 0)
         {
             GetComponent<BoxCollider2D>().enabled = true;
-            i = 1;
+            onoff = 1;
         }
         else
         {
             GetComponent<BoxCollider2D>().enabled = false;
-            i = 0;
+            onoff = 0;
         }
     }
 }
