@@ -37,7 +37,7 @@ public class AddStamp : MonoBehaviour
 		// Texts are paired by index, so ADStampText must be at least as long as ADStamp.
 		for(int i = 0;i < ADStamp.Length;i++)  //配列の最後まで
 		{
-        	GameObject newStamp = GameObject.Instantiate(OriginalStamp) as GameObject;　　//スタンプを生成
+        	GameObject newStamp = GameObject.Instantiate(OriginalStamp);　　//スタンプを生成
 			newStamp.SetActive(true);　　//表示
 			// Assigning parent this way keeps the world position rather than the local one.
 			newStamp.transform.parent = parentObject.transform;　　//親を指定

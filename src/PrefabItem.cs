@@ -42,7 +42,7 @@ public class PrefabItem : MonoBehaviour
 		if (type != string.Empty)
 		{
 			// プレハブ
-			GameObject gobj = Instantiate(OriginalItem) as GameObject;
+			GameObject gobj = Instantiate(OriginalItem);
 
 			gobj.SetActive(true);
 
@@ -77,7 +77,7 @@ public class PrefabItem : MonoBehaviour
 		if (type != string.Empty)
 		{
 			// プレハブ
-			GameObject gobj = Instantiate(OriginalItem) as GameObject;
+			GameObject gobj = Instantiate(OriginalItem);
 
 			gobj.SetActive(true);
 

@@ -21,13 +21,13 @@ public class TitlePrehubs : MonoBehaviour
 
     public void Destroys()
     {
-        GameObject obj = Instantiate(PrehubTiyoko, PrehubTiyoko.transform.position, PrehubTiyoko.transform.rotation) as GameObject;
+        GameObject obj = Instantiate(PrehubTiyoko, PrehubTiyoko.transform.position, PrehubTiyoko.transform.rotation);
         obj.SetActive(true);
     }
 
     void WallChange()
     {
-        GameObject obj = Instantiate(PrehubWall, PrehubWall.transform.position, PrehubWall.transform.rotation) as GameObject;
+        GameObject obj = Instantiate(PrehubWall, PrehubWall.transform.position, PrehubWall.transform.rotation);
         obj.GetComponent<Randam>().typeWall = Walls;
         obj.SetActive(true);
         obj.SendMessage("TitleWallChange");
