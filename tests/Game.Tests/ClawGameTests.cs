@@ -185,7 +185,7 @@ public class ClawGameTests : World
     }
 
     [Fact]
-    public void J20_ANewPlayerSeesTheTutorialThenAClawCycleCatchesThePrizeWhichUnlocksItsCard()
+    public void ANewPlayerSeesTheTutorialThenAClawCycleCatchesThePrizeWhichUnlocksItsCard()
     {
         UnityEngine.Random.InitState(16); // ONDushItem draws the prize's x: pinned near 0, where the sweep reaches the wall
         var game = BuildGame();
@@ -228,7 +228,7 @@ public class ClawGameTests : World
     }
 
     [Fact]
-    public void J20_AClawCycleWhoseArmsMeetNoWallSweepsToXMinus13AndReturnsControl()
+    public void AClawCycleWhoseArmsMeetNoWallSweepsToXMinus13AndReturnsControl()
     {
         UnityEngine.Random.InitState(16);
         PlayerPrefs.SetString("UFOGameTutorial", "1");
@@ -247,7 +247,7 @@ public class ClawGameTests : World
     static void SetAgo(string key, double minutes) => PlayerPrefs.SetString(key, DateTime.Now.AddMinutes(-minutes).ToBinary().ToString());
 
     [Fact]
-    public void J20_TheStageChangesAfterMoreThanAnHourAndATokenRefillIsNotCreditedTwiceAcrossARestart()
+    public void TheStageChangesAfterMoreThanAnHourAndATokenRefillIsNotCreditedTwiceAcrossARestart()
     {
         PlayerPrefs.SetString("UFOGameTutorial", "1");
         PlayerPrefs.SetInt("StageType", 1);
@@ -279,7 +279,7 @@ public class ClawGameTests : World
     }
 
     [Fact]
-    public void J20_AStageWithOneOfTwoPrizesWonIsClearedAfterARestartWhenTheOtherIsCaught()
+    public void AStageWithOneOfTwoPrizesWonIsClearedAfterARestartWhenTheOtherIsCaught()
     {
         PlayerPrefs.SetString("UFOGameTutorial", "1");
         GameOperation CatchPrize(int n)
@@ -298,7 +298,7 @@ public class ClawGameTests : World
     }
 
     [Fact]
-    public void J20_AFinishedRewardedAdAddsATokenWhileASkippedOneDoesNot()
+    public void AFinishedRewardedAdAddsATokenWhileASkippedOneDoesNot()
     {
         PlayerPrefs.SetString("UFOGameTutorial", "1");
         var game = BuildGame();
@@ -319,7 +319,7 @@ public class ClawGameTests : World
     }
 
     [Fact]
-    public void J20_WithEveryPrizeUnlockedANewStageOpensOnThePerfectClearWithFireworks()
+    public void WithEveryPrizeUnlockedANewStageOpensOnThePerfectClearWithFireworks()
     {
         PlayerPrefs.SetString("UFOGameTutorial", "1");
         PlayerPrefs.SetInt("UnlockNoseonigiri1red", 1);

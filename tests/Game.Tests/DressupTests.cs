@@ -106,7 +106,7 @@ public class DressupTests : World
     }
 
     [Fact]
-    public void J5_ATabBuildsItsCardsAndATapDressesTheChickAndMovesTheMarkers()
+    public void ATabBuildsItsCardsAndATapDressesTheChickAndMovesTheMarkers()
     {
         OpenTab(Scene("Body", new[] { "Body01", "Body02" }, new[] { new[] { "Pink", "Blue" }, new[] { "Mint" } }, new string[0], new string[0][]));
         Assert.Equal(2, content.transform.childCount);
@@ -131,7 +131,7 @@ public class DressupTests : World
     }
 
     [Fact]
-    public void J6_ThePickerShowsTheItemsColoursAndASwatchRecoloursBothEyesTheArmsKneesAndCenterOrTheBangsline()
+    public void ThePickerShowsTheItemsColoursAndASwatchRecoloursBothEyesTheArmsKneesAndCenterOrTheBangsline()
     {
         OpenTab(Scene("Eye", new[] { "Eye01" }, new[] { new[] { "Pink", "Blue" } }, new string[0], new string[0][]));
         TapCard("Eye01");
@@ -174,7 +174,7 @@ public class DressupTests : World
     }
 
     [Fact]
-    public void J7_ARandomOutfitGivesEveryPartATypeFromItsPoolAndOnlyUnlockedExtrasJoinThePool()
+    public void ARandomOutfitGivesEveryPartATypeFromItsPoolAndOnlyUnlockedExtrasJoinThePool()
     {
         PlayerPrefs.SetInt("UnlockBodyBody09Gold", 1);
         PlayerPrefs.SetInt("UnlockAccessorieHalo07Gold", 1);
@@ -200,7 +200,7 @@ public class DressupTests : World
     }
 
     [Fact]
-    public void J8_APresetChangesEveryPartAndTheLuckySetPreviewsCarryTheSavedSets()
+    public void APresetChangesEveryPartAndTheLuckySetPreviewsCarryTheSavedSets()
     {
         Scene("Body", new string[0], new string[0][], new string[0], new string[0][]);
         var preset = new GameObject("Preset", typeof(TypeAllChange)).GetComponent<TypeAllChange>();

@@ -88,7 +88,7 @@ public class FeedingTests : World
     bool AtDish() => food.GetComponent<RectTransform>().anchoredPosition == new Vector2(150, -150);
 
     [Fact]
-    public void J19_TheChickEatsTheFoodComesBackAndARankUpOffersTheNewItemsAgainAfterARestart()
+    public void TheChickEatsTheFoodComesBackAndARankUpOffersTheNewItemsAgainAfterARestart()
     {
         BuildFeeding();
         var animator = chick.GetComponent<Animator>();
@@ -130,7 +130,7 @@ public class FeedingTests : World
     }
 
     [Fact]
-    public void J19_AStickerUnlockedWithAnEmptyTextKeepsItsTextAtItsIndex()
+    public void AStickerUnlockedWithAnEmptyTextKeepsItsTextAtItsIndex()
     {
         BuildFeeding();
         var unrock = food.MainCamera.GetComponent<Unrock>();

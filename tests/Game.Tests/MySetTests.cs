@@ -22,7 +22,7 @@ public class MySetTests : World
     static string Shows(GameObject chick, string part) => chick.transform.Find(part).GetComponent<SVGRenderer>().vectorGraphics.name;
 
     [Fact]
-    public void J9_SaveToASlotLoadItBackAndDeleteIt()
+    public void SaveToASlotLoadItBackAndDeleteIt()
     {
         GameObject tiyoko = null, slot = null, picture = null;
         EngineHost.Build(() =>
@@ -67,7 +67,7 @@ public class MySetTests : World
     }
 
     [Fact]
-    public void J12_AnExtraChickWearsItsPresetAndLeavesTheChicksOwnOutfitAlone()
+    public void AnExtraChickWearsItsPresetAndLeavesTheChicksOwnOutfitAlone()
     {
         StampManagement mg = null;
         EngineHost.Build(() =>

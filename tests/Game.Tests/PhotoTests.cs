@@ -17,7 +17,7 @@ public class PhotoTests : World
     };
 
     [Fact]
-    public void J14_EachEffectButtonSwitchesItsEffectTheSliderSetsItAndOFFClearsAll()
+    public void EachEffectButtonSwitchesItsEffectTheSliderSetsItAndOFFClearsAll()
     {
         GameObject camera = null, canvas = null, wall = null;
         Effectserect off = null;
@@ -75,7 +75,7 @@ public class PhotoTests : World
     }
 
     [Fact]
-    public void J15_AScreenshotIsWrittenTheUIComesBackAndTheDevelopedPhotoShowsIt()
+    public void AScreenshotIsWrittenTheUIComesBackAndTheDevelopedPhotoShowsIt()
     {
         // A phone's data folder lies four folders below the storage that holds DCIM.
         EngineHost.Reset(Path.Combine(Data, "Android", "data", "game", "files"), echoLog: false);

@@ -6,7 +6,7 @@ public class PointerTests : World
     static void Camera() => new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" }.transform.position = new Vector3(0, 0, -10);
 
     [Fact]
-    public void J21_APieceDroppedOnTheBinGoesBackWhereItWasGrabbed()
+    public void APieceDroppedOnTheBinGoesBackWhereItWasGrabbed()
     {
         GameObject piece = null;
         EngineHost.Build(() =>

@@ -54,7 +54,7 @@ public class PoseTests : World
     static Color Alpha(float a) => new Color(1, 1, 1, a);
 
     [Fact]
-    public void J10_AFaceCardChangesTheMouthOrEyeOfTheChickBeingEdited()
+    public void AFaceCardChangesTheMouthOrEyeOfTheChickBeingEdited()
     {
         Scene();
         FacialChange card = null;
@@ -82,7 +82,7 @@ public class PoseTests : World
     }
 
     [Fact]
-    public void J11_EditModeShowsTheHandlesAndThePoseFixStopsTheAnimatorAndTheTapMotion()
+    public void EditModeShowsTheHandlesAndThePoseFixStopsTheAnimatorAndTheTapMotion()
     {
         Scene();
         EngineHost.Frame();
@@ -110,7 +110,7 @@ public class PoseTests : World
     }
 
     [Fact]
-    public void J11_ADragAPinchAndATwistMoveScaleAndRotateTheChick()
+    public void ADragAPinchAndATwistMoveScaleAndRotateTheChick()
     {
         Scene();
         EngineHost.Frame();
@@ -128,7 +128,7 @@ public class PoseTests : World
     }
 
     [Fact]
-    public void J11_TheBigAndResetButtonsScaleTheChickAndRestoreIt()
+    public void TheBigAndResetButtonsScaleTheChickAndRestoreIt()
     {
         Scene();
         tiyokoTransform button = null;

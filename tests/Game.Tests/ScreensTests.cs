@@ -9,7 +9,7 @@ public class ScreensTests : World
     static Vector2 At(GameObject go) => go.GetComponent<RectTransform>().anchoredPosition;
 
     [Fact]
-    public void J16_ScreensSwitchTheThemeImageChangesAndTheClawGameLoadsAndReloadsAfterAnAd()
+    public void ScreensSwitchTheThemeImageChangesAndTheClawGameLoadsAndReloadsAfterAnAd()
     {
         ChangeView view = null;
         int loads = 0;
@@ -83,7 +83,7 @@ public class ScreensTests : World
     }
 
     [Fact]
-    public void J16_TheStickerListTogglesUpThenDownWithOneScrollBoolSet()
+    public void TheStickerListTogglesUpThenDownWithOneScrollBoolSet()
     {
         Updown list = null;
         EngineHost.Build(() =>
@@ -177,7 +177,7 @@ public class ScreensTests : World
     }
 
     [Fact]
-    public void J17_TheDressUpTutorialRunsOnceInJapaneseIsRememberedAndRunsAgainInEnglish()
+    public void TheDressUpTutorialRunsOnceInJapaneseIsRememberedAndRunsAgainInEnglish()
     {
         PlayerPrefs.SetString("TitleTutorial", "1");
         PlayerPrefs.SetString("TitleTutorial en", "1");
@@ -207,7 +207,7 @@ public class ScreensTests : World
     }
 
     [Fact]
-    public void J17_TheEventGreetingHandsTheChickBackAndGreetsOncePerEventName()
+    public void TheEventGreetingHandsTheChickBackAndGreetsOncePerEventName()
     {
         PlayerPrefs.SetString("TitleTutorial", "1");
         PlayerPrefs.SetString("Language", "ja");
@@ -225,7 +225,7 @@ public class ScreensTests : World
     }
 
     [Fact]
-    public void J18_PopupOpensTheCreditsOverTheOverlayAndCreditOFFClosesThem()
+    public void PopupOpensTheCreditsOverTheOverlayAndCreditOFFClosesThem()
     {
         GameObject button = null;
         EngineHost.Build(() => button = Credits(Chick()));

@@ -12,7 +12,7 @@ public class StartupTests : World
     }
 
     [Fact]
-    public void J1_FirstLaunchSeedsDefaultsAndALaterStartLeavesSavedValuesAlone()
+    public void FirstLaunchSeedsDefaultsAndALaterStartLeavesSavedValuesAlone()
     {
         Launch();
         Assert.Equal(StartupScene.Main, UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
@@ -30,7 +30,7 @@ public class StartupTests : World
     }
 
     [Fact]
-    public void J4_AnOutfitChosenThroughTypeChangeIsShownOnTheNextStartAndTheMarkersFollowIt()
+    public void AnOutfitChosenThroughTypeChangeIsShownOnTheNextStartAndTheMarkersFollowIt()
     {
         Launch();
         var parts = GameObject.Find("Tiyoko").transform;

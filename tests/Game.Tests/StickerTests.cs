@@ -138,7 +138,7 @@ public class StickerTests : World
     static Vector3 Pos(GameObject go) => go.transform.position;
 
     [Fact]
-    public void J12_PlaceReorderAndBinStickers_TheRanksStayConsistentAndTheRestCanBeTouched()
+    public void PlaceReorderAndBinStickers_TheRanksStayConsistentAndTheRestCanBeTouched()
     {
         BuildScene();
         adder.Cancellation("Star");
@@ -236,7 +236,7 @@ public class StickerTests : World
     }
 
     [Fact]
-    public void J13_CheckFillsTheLowestFreeSlotAndTheStickerIsDraggedIn()
+    public void CheckFillsTheLowestFreeSlotAndTheStickerIsDraggedIn()
     {
         BuildScene();
         var tex = new Texture2D(4, 4);

@@ -6,7 +6,7 @@ using Xunit;
 public class TitleTests : World
 {
     [Fact]
-    public void J2_ATapThenJapaneseSavesTheLanguageFinishesTheTitleAndActivatesTheScene()
+    public void ATapThenJapaneseSavesTheLanguageFinishesTheTitleAndActivatesTheScene()
     {
         EngineHost.RegisterScene("Next", () => new GameObject("Loaded"));
         EngineHost.RegisterAsset("MUSIC/SE/HP", new AudioClip());
@@ -51,7 +51,7 @@ public class TitleTests : World
     }
 
     [Fact]
-    public void J2_AReleaseBelowThePressIsUntouchAndAnUpwardSwipeStartsTheTitle()
+    public void AReleaseBelowThePressIsUntouchAndAnUpwardSwipeStartsTheTitle()
     {
         FrickON frick = null;
         EngineHost.Build(() =>
@@ -104,7 +104,7 @@ public class TitleTests : World
     }
 
     [Fact]
-    public void J3_TheTitleChickStartsAParadeOfDressedCopiesAndChangingWalls()
+    public void TheTitleChickStartsAParadeOfDressedCopiesAndChangingWalls()
     {
         Randam mint = null;
         EngineHost.Build(() =>
