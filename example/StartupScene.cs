@@ -1,5 +1,5 @@
 // The host's part for the game's start-up, as the engine and the scenes would do it: the splash
-// scene (TitleSplash, GameSpeed) and the objects of the main scene that jobs J1 and J4 run through
+// scene (TitleSplash, GameSpeed) and the objects of the main scene that the start-up runs through
 // (Startcheck, the main camera and its canvas, the chick's part objects, Autostartload, the
 // dress-up canvas with SelectionMove).
 using UnityEngine;
