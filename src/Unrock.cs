@@ -296,7 +296,7 @@ public class Unrock : MonoBehaviour
 		if (type != string.Empty && !restore)
 		{
 			// プレハブ
-			GameObject gobj = Instantiate(OriginalItem) as GameObject;
+			GameObject gobj = Instantiate(OriginalItem);
 
 			gobj.SetActive(true);
 
@@ -331,7 +331,7 @@ public class Unrock : MonoBehaviour
         if (type != string.Empty && !restore)
         {
             // プレハブ
-            GameObject gobj = Instantiate(OriginalItem) as GameObject;
+            GameObject gobj = Instantiate(OriginalItem);
 
             gobj.SetActive(true);
 
