@@ -78,7 +78,7 @@ public class Stampselect : MonoBehaviour
     //値格納
     private string Parts = "Stamp";
     /// <summary>
-    /// Sent as the SetColor value for each stamp in Start, and never changed in the shown code.
+    /// Sent as the SetColor value for each stamp in Start, and never changed.
     /// </summary>
     private string StampColor = string.Empty;
 

@@ -7,7 +7,7 @@ using UnityEngine;
 public class Startcheck : MonoBehaviour
 {
     /// <summary>
-    /// Not used in the shown code.
+    /// Not used.
     /// </summary>
     private int[] a;
 
